@@ -1,0 +1,7 @@
+namespace Rfid.Database
+{
+    public interface IDatabaseConnect
+    {
+        DatabaseConfig ConnectionConfig { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+using Rfid.Data;
+
+namespace Rfid.TagForm
+{
+    public interface ITagForm
+    {
+        string GetForm();
+        string GetForm(string strPrtModel, bool b);
+        string GetForm(string strPrtModel, Tag.TagTypes tagTypes);
+    }
+}
