@@ -2,6 +2,7 @@ using System;
 using System.Linq;
 
 using Rfid.Data;
+using Tag = Rfid.Data.Tag;
 
 namespace Rfid.TagForm
 {

@@ -1,4 +1,5 @@
 using Rfid.Data;
+using Tag = Rfid.Data.Tag;
 
 namespace Rfid.TagForm
 {
