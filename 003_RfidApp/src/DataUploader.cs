@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Collections.Specialized;
+using System.Configuration;
 using System.Text;
 
 
@@ -26,8 +27,17 @@ namespace Rfid.App
             set { actionFileName = value; }
         }
 
+        /// <summary>
+        /// The appSettings key UploadServerBaseAddress of the program's config, where set, takes
+        /// the place of the address above.
+        /// </summary>
         public DataUploader()
         {
+            string address = ConfigurationManager.AppSettings["UploadServerBaseAddress"];
+            if (!string.IsNullOrEmpty(address))
+            {
+                uploadServerBaseAddress = address;
+            }
         }
 
         public bool RegClientInfo(string orgCd, string cltNm, string cltPhone, string cltDept, string cltEmail, string serialNo, string dbHost)

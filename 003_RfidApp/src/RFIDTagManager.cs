@@ -932,9 +932,11 @@ namespace Rfid.App
                         string[] headerMeta = new string[dgRfidList.Columns.Count];
                         int i = 0;
                         // Headers follow the grid's column collection order, which includes hidden
-                        // and generated columns, not the on-screen order.
+                        // and generated columns, not the on-screen order. The copy's columns are
+                        // put in the same order, so each header stands over its own column.
                         foreach (DataGridViewColumn col in dgRfidList.Columns)
                         {
+                            exportdt.Columns[col.DataPropertyName].SetOrdinal(i);
                             headerMeta[i++] = col.HeaderText;
                         }
 

@@ -4,6 +4,7 @@ using System.Data.Common;
 using System.Data;
 
 using Rfid.Database.Oracle;
+using Rfid.App.BizDac;
 
 namespace Rfid.App
 {

@@ -3,6 +3,7 @@ using Rfid.App.Exceptions;
 using Rfid.App.TagPrint;
 using Rfid.Data.Tag;
 using Rfid.Data.User;
+using Rfid.TagForm;
 using RKLib.ExportData;
 using System;
 using System.Collections.Generic;
@@ -237,6 +238,7 @@ namespace Rfid.App {
             }
             // The printer form is set once per batch from the tag type chosen at start.
             TagPrinter.SetForm(tagTypes);
+            TagPrinter.SetForm(TagFormSelector.GetForm(tagTypes), isTest, printMode, rewriteStr, tagTypes);
 
             Thread.Sleep(100);                                                                                         
 

@@ -1,5 +1,6 @@
 using System;
 using Rfid.App.Exceptions;
+using Rfid.App.BizDac;
 
 namespace Rfid.App
 {

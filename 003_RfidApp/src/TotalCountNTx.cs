@@ -3,6 +3,7 @@ using System.EnterpriseServices;
 
 using Rfid.Database;
 using Rfid.Database.Oracle;
+using Rfid.App.BizDac;
 using System.Data;
 
 namespace Rfid.App

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using Rfid.Database.Oracle;
 using System.Data;
 using Rfid.Database;
-using Rfid.LotSetting;
 
 // 입고 이력 데이터(보여주기용)
 

@@ -27,6 +27,14 @@ namespace Rfid.App.Controls
             }
         }
 
+        public string LabelName
+        {
+            set
+            {
+                this.lblSizNum.Text = value;
+            }
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (this.components != null))
