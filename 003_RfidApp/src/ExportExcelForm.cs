@@ -54,7 +54,7 @@ namespace Rfid.App
             this.Controls.Add(this.lblMessage);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.Name = "ExportExcelForm";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "엑셀저장";
             this.Shown += new EventHandler(this.ExportExcelForm_Shown);
             this.ResumeLayout(false);

@@ -103,7 +103,7 @@ namespace Rfid.App
             this.FormBorderStyle = FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.Name = "RFIDTagRemoveForm";
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "태그정보 삭제요청";
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -720,6 +720,8 @@ namespace Rfid.App {
         /// </summary>
         private void TagPrintingForm_JobFinished(object sender, JobFinishedEventArgs e)
         {
+            // The raised count goes to the file now, so a later ConfigManager.Initialize keeps it.
+            ConfigManager.savePrintingCount(ConfigManager.PrtOutCnt);
             StringBuilder sb = new StringBuilder();
             sb.AppendLine("태그발행 작업이 완료되었습니다.");
             sb.AppendLine(String.Format("발행결과 : 요청건수({0}),  발행건수({1}),  오류건수({2})", e.TotCount, e.GoodCount, e.ErrCount));
