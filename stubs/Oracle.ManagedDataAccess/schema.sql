@@ -78,7 +78,7 @@ CREATE TABLE slfanrfidremove (
 );
 
 -- Records a printed tag on its asset: the tag ID without its 6-character header, the form, the time.
-CREATE PROCEDURE sp_slarfidb_tag_print(pdaid varchar, tagid varchar, ipaddr varchar, psno varchar, tform varchar, tuser varchar)
+CREATE OR REPLACE PROCEDURE sp_slarfidb_tag_print(pdaid varchar, tagid varchar, ipaddr varchar, psno varchar, tform varchar, tuser varchar)
 LANGUAGE sql AS $$
     UPDATE slfanrfidmaster SET tag_id = substr(tagid, 7), tag_form = tform,
         update_date = to_char(now(), 'YYYY-MM-DD HH24:MI:SS')
@@ -86,7 +86,7 @@ LANGUAGE sql AS $$
 $$;
 
 -- Clears a tag from its asset and records the removal request with its reason.
-CREATE PROCEDURE sp_slarfidb_tag_remove(pdaid varchar, tagid varchar, ipaddr varchar, twhy varchar, tuser varchar)
+CREATE OR REPLACE PROCEDURE sp_slarfidb_tag_remove(pdaid varchar, tagid varchar, ipaddr varchar, twhy varchar, tuser varchar)
 LANGUAGE sql AS $$
     INSERT INTO slfanrfidremove VALUES (substr(tagid, 7), twhy, pdaid, ipaddr, tuser, to_char(now(), 'YYYY-MM-DD HH24:MI:SS'));
     UPDATE slfanrfidmaster SET tag_id = NULL, update_date = to_char(now(), 'YYYY-MM-DD HH24:MI:SS')
