@@ -42,7 +42,9 @@ dotnet build Rfid.slnx -nologo -v q
 
 case "${1:-}" in
 test)
-    xvfb-run -a -s "-screen 0 1600x1200x24" dotnet test Rfid.slnx --no-build -nologo
+    # The test host runs from the SDK's folder: the printer stand-in is found through LD_LIBRARY_PATH.
+    LD_LIBRARY_PATH="$PWD/tests/Rfid.Tests/bin/Debug/net48" xvfb-run -a -s "-screen 0 1600x1200x24" \
+        dotnet test Rfid.slnx --no-build -nologo --blame-hang-timeout 5m
     ;;
 start)
     cp -n stubs/RFIDConfig.xml stubs/UpdateConfig.xml stubs/UploadServer.config $APP/

@@ -91,12 +91,14 @@ namespace Rfid.Tests
         }
 
         /// <summary>
-        /// Runs an event handler of a form or control, as a click does.
+        /// Runs an event handler of a form or control, as a click does: btnX_Click gets the
+        /// control btnX as its sender.
         /// </summary>
         internal static void Click(object target, string handler)
         {
+            object sender = Get<object>(target, handler.Substring(0, handler.LastIndexOf('_')));
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
-                .Invoke(target, new object[] { null, EventArgs.Empty });
+                .Invoke(target, new object[] { sender, EventArgs.Empty });
         }
     }
 
@@ -143,7 +145,14 @@ namespace Rfid.Tests
                     bool dialog = form.GetType().Name == "MessageBoxForm" || form.GetType().Name == "DialogForm";
                     if (!dialog || answered.Add(form))
                     {
-                        form.BeginInvoke((MethodInvoker)(() => Handle(form)));
+                        try
+                        {
+                            form.BeginInvoke((MethodInvoker)(() => Handle(form)));
+                        }
+                        catch (Exception)
+                        {
+                            // The form closed meanwhile.
+                        }
                     }
                 }
             }
