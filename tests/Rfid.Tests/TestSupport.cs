@@ -24,6 +24,21 @@ namespace Rfid.Tests
         internal const string ServerPrefix = "http://127.0.0.1:18089/";
         private const string Db = "Host=127.0.0.1;Port=5432;Database=rfid;Username=rfid;Password=rfid";
 
+        internal static readonly string ServerLog = Path.GetTempFileName();
+        private static LogServer.StubServer server;
+
+        /// <summary>
+        /// The logging and update server stand-in, started once for the whole run.
+        /// </summary>
+        internal static void StartServer()
+        {
+            if (server == null)
+            {
+                server = new LogServer.StubServer(ServerPrefix, Path.Combine(Root, "stubs/LogServer/update"), ServerLog);
+                server.Start();
+            }
+        }
+
         internal static string ConfigFile
         {
             get { return Path.Combine(Application.StartupPath, "RFIDConfig.xml"); }
@@ -79,24 +94,35 @@ namespace Rfid.Tests
 
         internal static T Get<T>(object target, string field)
         {
+            FieldInfo info = Find(target, field);
+            if (info == null)
+            {
+                throw new MissingFieldException(field);
+            }
+            return (T)info.GetValue(target);
+        }
+
+        private static FieldInfo Find(object target, string field)
+        {
             for (Type type = target.GetType(); type != null; type = type.BaseType)
             {
                 FieldInfo info = type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 if (info != null)
                 {
-                    return (T)info.GetValue(target);
+                    return info;
                 }
             }
-            throw new MissingFieldException(field);
+            return null;
         }
 
         /// <summary>
         /// Runs an event handler of a form or control, as a click does: btnX_Click gets the
-        /// control btnX as its sender.
+        /// control btnX, where there is one, as its sender.
         /// </summary>
         internal static void Click(object target, string handler)
         {
-            object sender = Get<object>(target, handler.Substring(0, handler.LastIndexOf('_')));
+            FieldInfo control = Find(target, handler.Substring(0, handler.LastIndexOf('_')));
+            object sender = control == null ? null : control.GetValue(target);
             target.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic)
                 .Invoke(target, new object[] { sender, EventArgs.Empty });
         }
@@ -114,11 +140,13 @@ namespace Rfid.Tests
         internal string FileName;
         internal Action<Form> OnForm;
         private readonly HashSet<Form> answered = new HashSet<Form>();
+        private readonly Thread thread;
         private volatile bool stopped;
 
         internal Robot()
         {
-            new Thread(Run) { IsBackground = true }.Start();
+            thread = new Thread(Run) { IsBackground = true };
+            thread.Start();
         }
 
         internal string LastMessage
@@ -160,6 +188,10 @@ namespace Rfid.Tests
 
         private void Handle(Form form)
         {
+            if (stopped)
+            {
+                return;
+            }
             if (form.GetType().Name == "MessageBoxForm")
             {
                 lock (Messages)
@@ -182,9 +214,13 @@ namespace Rfid.Tests
             }
         }
 
+        /// <summary>
+        /// A disposed robot answers nothing more, so the next test's robot sees every dialog.
+        /// </summary>
         public void Dispose()
         {
             stopped = true;
+            thread.Join();
         }
     }
 }
