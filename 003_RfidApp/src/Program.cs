@@ -57,12 +57,12 @@ namespace Rfid.App
         }
 
         /// <summary>
-        /// Keeps the print count in RFIDConfig.xml, and sets it back to 0 only once the logging
-        /// server has taken it, so a failed upload is sent again at the next exit.
+        /// Uploads the print count, which each print job has saved to RFIDConfig.xml, and sets it
+        /// back to 0 only once the logging server has taken it, so a failed upload is sent again
+        /// at the next exit.
         /// </summary>
         internal static void UploadPrintingCount()
         {
-            ConfigManager.savePrintingCount(ConfigManager.PrtOutCnt);
             if (ConfigManager.PrtOutCnt > 0 && new DataUploader().UploadLog(ConfigManager.OrgConfig.OrgCode, ConfigManager.PrtOutCnt))
             {
                 ConfigManager.PrtOutCnt = 0;

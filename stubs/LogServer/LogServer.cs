@@ -44,15 +44,7 @@ namespace LogServer
         {
             while (true)
             {
-                HttpListenerContext context;
-                try
-                {
-                    context = listener.GetContext();
-                }
-                catch (Exception)
-                {
-                    return;
-                }
+                HttpListenerContext context = listener.GetContext();
                 using (HttpListenerResponse response = context.Response)
                 {
                     byte[] body = Answer(context.Request, response);

@@ -75,6 +75,7 @@ namespace Rfid.Tests
             ConfigManager.saveOrgConfig("", "국립물품원", "01");
             ConfigManager.Initialize();
             ConfigManager.PrtOutCnt = 2;
+            ConfigManager.savePrintingCount(2);
             Program.UploadPrintingCount();
             Assert.Contains("write_status_log.php org_cd= prt_cnt=2 FAIL", File.ReadAllText(Env.ServerLog));
             ConfigManager.Initialize();
