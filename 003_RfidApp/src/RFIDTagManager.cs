@@ -686,7 +686,8 @@ namespace Rfid.App
         }
 
         /// <summary>
-        /// The bounds are 1-based and inclusive. From 3 to 5 selects grid rows 2, 3 and 4.
+        /// The bounds are 1-based and inclusive. From 3 to 5 selects grid rows 2, 3 and 4; a start
+        /// of 0 counts as 1.
         /// </summary>
         private void btnChoice_Click(object sender, EventArgs e)
         {
@@ -712,7 +713,7 @@ namespace Rfid.App
                 return;
             }
 
-            for (int i = fromNum - 1; i < toNum; i++)
+            for (int i = Math.Max(fromNum, 1) - 1; i < toNum; i++)
             {
                 this.dgRfidList.Rows[i].Selected = true;
             }

@@ -58,6 +58,10 @@ namespace Rfid.Tests
             using (Robot robot = new Robot())
             {
                 RFIDTagManager main = OpenMainWindow();
+                // Text a long can't hold, or no number at all, empties its amount box.
+                Env.Get<TextBox>(Panel(main).ucCost, "mtbCost").Text = "99999999999999999999";
+                Env.Get<TextBox>(Panel(main).ucCost, "mtbCost2").Text = "1,000원";
+                Assert.Equal(new long[] { 0, 0 }, Panel(main).ucCost.Cost);
                 Env.Click(main, "btnSearch_Click");
                 Assert.Equal(5, Grid(main).RowCount);
                 Assert.Equal("5건 / 5건", Env.Get<QueryCountControl>(main, "queryCount").DisplayCount);
@@ -66,11 +70,11 @@ namespace Rfid.Tests
             }
         }
 
-        private static string[] Search(string dept = "1000000", string acquisition = "00", long from = 0, long to = 0, DateRange chg = null,
+        private static string[] Search(string dept = "1000000", string deptName = "x", string acquisition = "00", long from = 0, long to = 0, DateRange chg = null,
             DateRange purc = null, string name = "", bool printed = true, bool notPrinted = true, string serial = "", string itemNo = "",
             string specNo = "", string specName = "")
         {
-            DataTable table = new RfidDataNTx(ConfigManager.DatabaseConfig).GetNonTagRfidList(new[] { from, to }, new Department(dept, "x"),
+            DataTable table = new RfidDataNTx(ConfigManager.DatabaseConfig).GetNonTagRfidList(new[] { from, to }, new Department(dept, deptName),
                 new Acquisition(acquisition), chg, purc, name, printed, notPrinted, serial, itemNo, specNo, specName, "", "");
             return table.Rows.Cast<DataRow>().Select(r => r["purc_sno"].ToString()).OrderBy(s => s).ToArray();
         }
@@ -92,6 +96,10 @@ namespace Rfid.Tests
             Assert.Equal(new[] { "P2023000010", "P2023000011" }, Search(notPrinted: false));
             Assert.Equal(new[] { "P2024000001", "P2024000002", "P2024000003" }, Search(printed: false));
             Assert.Equal(new[] { "P2023000011" }, Search(dept: "1100000", name: "책상", notPrinted: false));
+            // A blank department name, as the empty department list gives, filters nothing.
+            Assert.Equal(5, Search(dept: "", deptName: "").Length);
+            Assert.Equal(5, new RfidDataNTx(ConfigManager.DatabaseConfig).GetNonTagRfidList(new long[] { 0, 0 }, new Department("", " "),
+                new Acquisition("00"), null, "", true, true, "", "", "", "").Rows.Count);
         }
 
         [Fact]
@@ -155,6 +163,10 @@ namespace Rfid.Tests
                 Env.Get<TextBox>(main, "mtbTo").Text = "4";
                 Env.Click(main, "btnChoice_Click");
                 Assert.Equal(new[] { 1, 2, 3 }, Grid(main).SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
+
+                Env.Get<TextBox>(main, "mtbFrom").Text = "0";
+                Env.Click(main, "btnChoice_Click");
+                Assert.Equal(new[] { 0, 1, 2, 3 }, Grid(main).SelectedRows.Cast<DataGridViewRow>().Select(r => r.Index).OrderBy(i => i));
 
                 Env.Get<TextBox>(main, "mtbTo").Text = "6";
                 Env.Click(main, "btnChoice_Click");

@@ -77,7 +77,7 @@ namespace Rfid.App.BizDac
                 queryStr += " and (a.chg_amt between " + cost[0] + " and " + cost[1] + ")";
             
             }
-            if (department.Name != "" || department.Name != " ") 
+            if (department.Name != "" && department.Name != " ") 
             {
                 queryStr += " and (a.dept_code IN (select dept_code from slfanrfiddept start with dept_code = '" + EscapeQuote(department.DepartmentNo) + "' connect by up_dept_code = prior dept_code))";
             }
@@ -163,7 +163,7 @@ namespace Rfid.App.BizDac
                 queryStr += " and (a.chg_amt between " + cost[0] + " and " + cost[1] + ")";
 
             }
-            if (department.Name != "" || department.Name != " ")
+            if (department.Name != "" && department.Name != " ")
             {
                 queryStr += " and (a.dept_code IN (select dept_code from slfanrfiddept start with dept_code = '" + EscapeQuote(department.DepartmentNo) + "' connect by up_dept_code = prior dept_code))";
             }

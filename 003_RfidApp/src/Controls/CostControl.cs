@@ -29,8 +29,7 @@ namespace Rfid.App.Controls
 
         private void mtbCost_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // Only digits and backspace get through, so typed text always parses once commas are
-            // removed.
+            // Only digits and backspace get through. Pasted text is not filtered here.
             if (!char.IsDigit(e.KeyChar) && !e.KeyChar.Equals('\b'))
             {
                 e.Handled = true;
@@ -42,10 +41,12 @@ namespace Rfid.App.Controls
             if (this.mtbCost.Text != "")
             {
                 // Commas from the previous formatting pass are removed before parsing.
-                long num = long.Parse(this.mtbCost.Text.Replace(",", ""));
+                long num;
+                long.TryParse(this.mtbCost.Text.Replace(",", ""), out num);
                 // For example, 1234567 becomes "1,234,567". Zero formats as an empty string, so
-                // typing "0" clears the box. Setting Text raises TextChanged again, but the nested
-                // pass parses back to the same number and yields the same string.
+                // typing "0", or text that is no number or too large for a long, clears the box.
+                // Setting Text raises TextChanged again, but the nested pass parses back to the
+                // same number and yields the same string.
                 this.mtbCost.Text = string.Format("{0:###,###,###,###}", num);
                 // Replacing Text moves the caret to the start, so it is put back at the end for
                 // the next keystroke.
@@ -65,7 +66,8 @@ namespace Rfid.App.Controls
         {
             if (this.mtbCost2.Text != "")
             {
-                long num = long.Parse(this.mtbCost2.Text.Replace(",", ""));
+                long num;
+                long.TryParse(this.mtbCost2.Text.Replace(",", ""), out num);
                 this.mtbCost2.Text = string.Format("{0:###,###,###,###}", num);
                 this.mtbCost2.SelectionStart = this.mtbCost2.Text.Length;
             }
