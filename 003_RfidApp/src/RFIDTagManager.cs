@@ -376,6 +376,7 @@ namespace Rfid.App
             // Test print passes true in this position, while normal print and reprint pass false.
             TagPrintingForm frm = new TagPrintingForm(tag, false, printMode, tagTypes);
             frm.ShowDialog();
+            frm.Dispose();
 
             // Searching again after the dialog closes refreshes the print state and the tag IDs
             // shown in the grid.
@@ -476,6 +477,7 @@ namespace Rfid.App
 
             TagPrintingForm frm = new TagPrintingForm(tag, true, printMode, tagTypes);
             frm.ShowDialog();
+            frm.Dispose();
 
             SetRfidList();
         }
@@ -581,6 +583,7 @@ namespace Rfid.App
             TagPrintingForm frm = new TagPrintingForm(tag, false, TagPrintMethod.PRINT_MODE_REWRITE,
                 ConfigManager.UseRewriteLabel == true ? ConfigManager.RewriteStr : "", tagTypes);
             frm.ShowDialog();
+            frm.Dispose();
 
             SetRfidList();
 
@@ -897,6 +900,7 @@ namespace Rfid.App
 
             RFIDTagRemoveForm frm = new RFIDTagRemoveForm(tag);
             frm.ShowDialog();
+            frm.Dispose();
 
             this.selectedGridRowIndexs.Clear();
             SetRfidList();

@@ -204,12 +204,13 @@ namespace Rfid.App {
             int cnt = 0;
 
             // This return comes before the try, so JobFinished is not raised and no summary is
-            // shown. The close button is re-enabled here instead.
+            // shown. The job counts as cancelled and the close button is re-enabled here instead.
             if (tagParameters == null || (cnt = tagParameters.Length) <= 0)
             {
                 SetMessage("발행할 태그가 없습니다.");
 
-                this.btnClose.Enabled = true;
+                printStatus = (short)PrintingStatus.ST_CANCEL;
+                EnableCloseBtn();
                 ChangeRunningMessage("태그발행 취소됨");
                 return;
             }
@@ -233,7 +234,8 @@ namespace Rfid.App {
                 SetMessage("연결포트 지정이 잘못되었습니다.");
                 ChangeRunningMessage("태그발행 취소됨");
 
-                this.btnClose.Enabled = true;
+                printStatus = (short)PrintingStatus.ST_CANCEL;
+                EnableCloseBtn();
                 return;
             }
             // The printer form is set once per batch from the tag type chosen at start.
@@ -602,7 +604,7 @@ namespace Rfid.App {
             {
                 this.progressBar1.Value = vv;
             }
-            int pp = (int)(Math.Round((double)vv / (double)progressBar1.Maximum, 2) * 100);
+            int pp = (int)Math.Round(Math.Round((double)vv / (double)progressBar1.Maximum, 2) * 100);
             SetLabel(pp.ToString() + "%");
         }
 
@@ -660,8 +662,8 @@ namespace Rfid.App {
         }
 
         /// <summary>
-        /// Pause turns the close button into a cancel button. Any status other than running is
-        /// treated as a resume, which sets the event and puts the status back to running.
+        /// Pause turns the close button into a cancel button. A click while paused resumes, which
+        /// sets the event and puts the status back to running; in any other status it does nothing.
         /// </summary>
         private void btnPause_Click(object sender, EventArgs e)
         {
@@ -673,7 +675,7 @@ namespace Rfid.App {
                 this.btnClose.Text = "취소";
                 printStatus = (short)PrintingStatus.ST_PAUSED;
             }
-            else
+            else if (printStatus == (short)PrintingStatus.ST_PAUSED)
             {
                 evt1.Set();// 재시작
                 (sender as Button).Text = "일시중지";
@@ -737,10 +739,17 @@ namespace Rfid.App {
         }
 
         /// <summary>
-        /// Unsubscribes both handlers so nothing is raised into the form while it closes.
+        /// The form stays open while the worker runs; a paused job is cancelled with the close
+        /// button first. Once the worker has ended, both handlers are unsubscribed so nothing is
+        /// raised into the form while it closes.
         /// </summary>
         private void TagPrintingForm_FormClosing(object sender, FormClosingEventArgs e)
         {
+            if (t1 != null && t1.IsAlive)
+            {
+                e.Cancel = true;
+                return;
+            }
             JobFinished -= new EventHandler<JobFinishedEventArgs>(TagPrintingForm_JobFinished);
             OneTagFinished -= new EventHandler<OneTagFinishedEventArgs>(TagPrintingForm_OneTagFinished);
         }

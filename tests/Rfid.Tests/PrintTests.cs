@@ -84,10 +84,30 @@ namespace Rfid.Tests
             {
                 RFIDTagManager main = Searched(false, true);
                 SearchTests.Select(main, "P2024000001", "P2024000002");
-                robot.OnForm = RunPrintJob(robot);
+                Action<Form> run = RunPrintJob(robot);
+                bool? closeRefused = null;
+                robot.OnForm = form =>
+                {
+                    TagPrintingForm job = form as TagPrintingForm;
+                    if (job != null && closeRefused == null && Env.Get<Thread>(job, "t1") != null)
+                    {
+                        // The worker waits before its first tag: closing the window leaves it open.
+                        closeRefused = false;
+                        job.Close();
+                        closeRefused = job.Visible && job.DialogResult == DialogResult.None;
+                        job.evt1.Set();
+                        return;
+                    }
+                    if (job != null && closeRefused == null)
+                    {
+                        job.evt1.Reset();
+                    }
+                    run(form);
+                };
                 Env.Click(main, "btnPrint_Click");
                 main.Dispose();
 
+                Assert.True(closeRefused);
                 Assert.Contains("발행결과 : 요청건수(2),  발행건수(2),  오류건수(0)", string.Join("\n", robot.Messages));
                 Assert.Equal(2L, Env.Query("SELECT count(DISTINCT tag_id) FROM slfanrfidmaster WHERE tag_id LIKE 'KKRRFD01%01' AND tag_form = '01' AND purc_sno IN ('P2024000001', 'P2024000002')"));
                 Assert.Equal(DBNull.Value, Env.Query("SELECT tag_id FROM slfanrfidmaster WHERE purc_sno = 'P2024000003'"));
@@ -172,6 +192,30 @@ namespace Rfid.Tests
                 Assert.Contains("기관코드의 자리수가 3자 이상입니다.", robot.Messages);
                 Assert.DoesNotContain("TagPrint", Env.SpoolText);
                 Assert.Equal(DBNull.Value, Env.Query("SELECT tag_id FROM slfanrfidmaster WHERE purc_sno = 'P2024000001'"));
+            }
+        }
+
+        [Fact]
+        public void JobStoppedBeforeItsFirstTagClosesWithTheCloseButton()
+        {
+            using (Robot robot = new Robot())
+            {
+                ConfigManager.saveDeviceConfig("BT2-0001", "BT-002", 2, "127.0.0.1", 9100);
+                ConfigManager.Initialize();
+                foreach (TagParameter[] tags in new[] { new TagParameter[0], new[] { new TagParameter() } })
+                {
+                    TagPrintingForm job = new TagPrintingForm(tags, false, TagPrintMethod.PRINT_MODE_WRITE, TagTypes.NORMAL_LABEL);
+                    job.Show();
+                    Env.Click(job, "btnPrint_Click");
+                    while (Env.Get<Thread>(job, "t1").IsAlive)
+                    {
+                        Application.DoEvents();
+                    }
+                    Application.DoEvents();
+                    Env.Click(job, "btnClose_Click");
+                    Assert.True(job.IsDisposed);
+                }
+                Assert.Equal("", Env.SpoolText);
             }
         }
 
