@@ -100,6 +100,7 @@ namespace Rfid.Tests
             {
                 string[] shown = null;
                 bool started = false;
+                bool? closeRefused = null;
                 robot.OnForm = form =>
                 {
                     FormCalibration calibration = form as FormCalibration;
@@ -112,6 +113,12 @@ namespace Rfid.Tests
                         started = true;
                         Env.Click(calibration, "btnCal_Click");
                     }
+                    else if (closeRefused == null)
+                    {
+                        // Closing the window while the calibration runs leaves it open.
+                        calibration.Close();
+                        closeRefused = calibration.Visible && calibration.DialogResult == DialogResult.None;
+                    }
                     else if (Env.Get<Button>(calibration, "btnClose").Enabled && shown == null)
                     {
                         shown = new[] { "fldRunningParam", "fldResult1", "fldResult2", "fldResult3" }
@@ -122,6 +129,7 @@ namespace Rfid.Tests
                 Env.Get<ComboBox>(config, "cboModel").SelectedIndex = 0;
                 Env.Click(config, "btnCalibration_Click");
 
+                Assert.True(closeRefused);
                 Assert.Equal(new[] { "14 / 15", "20 / 0", "20 / 5", "20 / 10" }, shown);
                 Assert.Contains("~HS03,23\r\n", Env.SpoolText);
                 Assert.StartsWith("====", robot.LastMessage);

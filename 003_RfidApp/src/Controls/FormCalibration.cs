@@ -454,6 +454,15 @@ namespace Rfid.App.Controls
             this.Close();
         }
 
+        /// <summary>
+        /// The window stays open while a calibration runs, as the disabled close button does.
+        /// </summary>
+        protected override void OnFormClosing(FormClosingEventArgs e)
+        {
+            e.Cancel = t1 != null && t1.IsAlive;
+            base.OnFormClosing(e);
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing && (components != null))
