@@ -37,9 +37,11 @@ namespace Rfid.App.BizDac
         #endregion
 
         #region 패스워드 검사
+		// The register keeps no passwords (Query above is empty), so no pair can be verified and
+		// none is let in; the program logs in through Login.checkAuth.
 		public bool IsAuthorized( string userid, string password )
 		{
-			return true;
+			return false;
 		}
 		#endregion
     }
