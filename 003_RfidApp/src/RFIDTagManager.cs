@@ -701,8 +701,14 @@ namespace Rfid.App
                 MessageBox.Show("시작행과 마지막행이 지정되지 않았습니다");
                 return;
             }
-            int fromNum = int.Parse(this.mtbFrom.Text.ToString().Trim());
-            int toNum = int.Parse(this.mtbTo.Text.ToString().Trim());
+            int fromNum;
+            int toNum;
+            // Pasted text and numbers too large for an int get the boxes' own message.
+            if (!int.TryParse(this.mtbFrom.Text.ToString().Trim(), out fromNum) || !int.TryParse(this.mtbTo.Text.ToString().Trim(), out toNum))
+            {
+                MessageBox.Show("숫자만 입력해 주세요.");
+                return;
+            }
             if (fromNum > toNum)
             {
                 MessageBox.Show("시작행이 마지막행보다 크게 지정되었습니다.");

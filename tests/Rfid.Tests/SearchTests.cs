@@ -172,6 +172,10 @@ namespace Rfid.Tests
                 Env.Click(main, "btnChoice_Click");
                 Assert.Equal("지정된 행이 검색된 전체행의 수보가 크게 지정되었습니다.", robot.LastMessage);
                 Assert.Empty(Grid(main).SelectedRows);
+
+                Env.Get<TextBox>(main, "mtbTo").Text = "99999999999";
+                Env.Click(main, "btnChoice_Click");
+                Assert.Equal("숫자만 입력해 주세요.", robot.LastMessage);
                 main.Dispose();
             }
         }
