@@ -5,7 +5,7 @@
 #                 the settings from stubs/ (under Xvfb when there is no display).
 set -euo pipefail
 cd "$(dirname "$0")"
-APP=003_RfidApp/bin/Debug/net48
+APP=Rfid.App/bin/Debug/net48
 DB=stubs/Oracle.ManagedDataAccess
 PACKAGES="mono-devel libmono-system-windows-forms4.0-cil xvfb xauth gcc postgresql fonts-nanum"
 
