@@ -348,7 +348,7 @@ namespace Rfid.App
                 // purc_ymd must be eight-digit yyyyMMdd text, which becomes yyyy-MM-dd. Shorter or
                 // non-numeric text throws, and only an empty value is allowed through as empty.
                 incomeDate = !string.IsNullOrEmpty(incomeDate)
-                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString("yyyy-MM-dd") : string.Empty;
+                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString(ConfigManager.DATETIME_FORMAT) : string.Empty;
 
                 tag[i] = new TagParameter
                 {
@@ -451,7 +451,7 @@ namespace Rfid.App
 
                 string incomeDate = dgRfidList[TAG_V03, index].Value.ToString();
                 incomeDate = !string.IsNullOrEmpty(incomeDate)
-                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString("yyyy-MM-dd") : string.Empty;
+                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString(ConfigManager.DATETIME_FORMAT) : string.Empty;
 
                 tag[i] = new TagParameter
                 {
@@ -555,7 +555,7 @@ namespace Rfid.App
 
                 string incomeDate = dgRfidList[TAG_V03, index].Value.ToString();
                 incomeDate = !string.IsNullOrEmpty(incomeDate)
-                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString("yyyy-MM-dd") : string.Empty;
+                    ? new DateTime(int.Parse(incomeDate.Substring(0, 4)), int.Parse(incomeDate.Substring(4, 2)), int.Parse(incomeDate.Substring(6, 2))).ToString(ConfigManager.DATETIME_FORMAT) : string.Empty;
 
                 tag[i] = new TagParameter
                 {
@@ -623,11 +623,11 @@ namespace Rfid.App
         /// </summary>
         private void btnSetup_Click(object sender, EventArgs e)
         {
-            if (ConfigManager.DeviceConfig.PortType == 0)
+            if (ConfigManager.DeviceConfig.PortType == (int)PortType.USB)
             {
                 TagPrinter.setPrintPort("USB");
             }
-            else if (ConfigManager.DeviceConfig.PortType == 1)
+            else if (ConfigManager.DeviceConfig.PortType == (int)PortType.ETHERNET)
             {
                 TagPrinter.setPrintIP(ConfigManager.DeviceConfig.EthIp);
                 TagPrinter.setPrintPort(ConfigManager.DeviceConfig.EthPort.ToString());

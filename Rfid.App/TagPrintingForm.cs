@@ -71,7 +71,7 @@ namespace Rfid.App {
             this.tagParameters = tagList;
             this.tagTypes = tagTypes;
             // New issue by default. The longer constructors overwrite this.
-            this.printMode = 1;
+            this.printMode = TagPrintMethod.PRINT_MODE_WRITE;
         }
 
         public TagPrintingForm(TagParameter[] tagList, bool isTest, short printMode, TagTypes tagTypes)
@@ -124,13 +124,13 @@ namespace Rfid.App {
             // A printMode outside 1 to 3 leaves the label text from the designer.
             switch (this.printMode)
             {
-                case 1:
+                case TagPrintMethod.PRINT_MODE_WRITE:
                     this.lblWrtMode.Text = "신규발행";
                     break;
-                case 3:
+                case TagPrintMethod.PRINT_MODE_REWRITE:
                     this.lblWrtMode.Text = "재발행";
                     break;
-                case 2:
+                case TagPrintMethod.PRINT_MODE_TEST:
                     this.lblWrtMode.Text = "시험발행";
                     break;
             }
@@ -339,7 +339,7 @@ namespace Rfid.App {
                             tagParameters[i].retTagID = newTagId;
                             tagParameters[i].rewriteStr = "테스트";
                         }
-                        else if (printMode == 3)
+                        else if (printMode == TagPrintMethod.PRINT_MODE_REWRITE)
                         {
                             // Reissue requires currentTagID to have at least 20 characters, split
                             // as 3 org, 3 business, 2 type and 12 serial (positions 0-2, 3-5, 6-7,
@@ -386,7 +386,7 @@ namespace Rfid.App {
                             tagParameters[i].retTagID = newFullTagID;
                             tagParameters[i].rewriteStr = rewriteStr;
                         }
-                        else if (printMode == 1)
+                        else if (printMode == TagPrintMethod.PRINT_MODE_WRITE)
                         {
                             string retTempOrgCode = ConfigManager.OrgConfig.OrgCode;
                             string retTemBizCode = ConfigManager.OrgConfig.BizCode;
@@ -473,7 +473,7 @@ namespace Rfid.App {
 
                                 // Only a real new issue records the serial in the database. Test
                                 // prints and other modes log a skip.
-                                if (!isTest && printMode == 1)
+                                if (!isTest && printMode == TagPrintMethod.PRINT_MODE_WRITE)
                                 {
                                     SetLogMessage("프로시져 호출 시작 : " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\r\n");
                                     // If this database call throws, the label is already printed,
@@ -483,7 +483,7 @@ namespace Rfid.App {
                                         ConfigManager.MachineAddress, param.purchaseSequence, tagTypeCode, ((AbstractUser)ConfigManager.LoginMember).MemberId);
                                     SetLogMessage("프로시져 처리 종료 : OK " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\r\n");
                                 }
-                                else if (!isTest && printMode == 3)
+                                else if (!isTest && printMode == TagPrintMethod.PRINT_MODE_REWRITE)
                                 {
                                     // A reissue writes to the database only when the current ID
                                     // ends in "00". A "01" suffix or any other suffix is logged as

@@ -233,7 +233,7 @@ namespace Rfid.App.BizDac
 
     public static void Initialize()
     {
-      ConfigManager.CONFIG_FILE_FULL_PATH = Application.StartupPath + "/RFIDConfig.xml";
+      ConfigManager.CONFIG_FILE_FULL_PATH = Application.StartupPath + "/" + ConfigManager.CONFIG_FILE_NAME;
       try
       {
         XmlDocument doc = new XmlDocument();

@@ -107,7 +107,7 @@ namespace Rfid.App.Controls
                 do
                 {
                     resTick = (System.DateTime.Now - sTime1);
-                } while (resTick.Ticks / (double)10000 <= 800);
+                } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 800);
                 
                 // Nothing is sent when startPos is zero.
                 if (startPos > 0)
@@ -121,7 +121,7 @@ namespace Rfid.App.Controls
                 do
                 {
                     resTick = (System.DateTime.Now - sTime1);
-                } while (resTick.Ticks / (double)10000 <= 1000);
+                } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 1000);
 
                 startPos1Cnt++;
                 stepCnt = 0;
@@ -142,7 +142,7 @@ namespace Rfid.App.Controls
                         do
                         {
                             resTick = (System.DateTime.Now - sTime1);
-                        } while (resTick.Ticks / (double)10000 <= 200);
+                        } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 200);
                     }
 
                     int retryCnt = 0;
@@ -156,7 +156,7 @@ namespace Rfid.App.Controls
                         do
                         {
                             resTick = (System.DateTime.Now - sTime1);
-                        } while (resTick.Ticks / (double)10000 <= 100);
+                        } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 100);
 
                         // A failed write is charged 100000 so it drags the average far above any
                         // real response.
