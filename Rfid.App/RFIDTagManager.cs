@@ -581,7 +581,7 @@ namespace Rfid.App
             this.selectedGridRowIndexs.Clear();
 
             TagPrintingForm frm = new TagPrintingForm(tag, false, TagPrintMethod.PRINT_MODE_REWRITE,
-                ConfigManager.UseRewriteLabel == true ? ConfigManager.RewriteStr : "", tagTypes);
+                ConfigManager.UseRewriteLabel ? ConfigManager.RewriteStr : "", tagTypes);
             frm.ShowDialog();
             frm.Dispose();
 
@@ -696,7 +696,7 @@ namespace Rfid.App
         {
             this.dgRfidList.ClearSelection();
 
-            if (string.IsNullOrEmpty(this.mtbFrom.Text.ToString().Trim()) || string.IsNullOrEmpty(this.mtbTo.Text.ToString().Trim()))
+            if (string.IsNullOrEmpty(this.mtbFrom.Text.Trim()) || string.IsNullOrEmpty(this.mtbTo.Text.Trim()))
             {
                 MessageBox.Show("시작행과 마지막행이 지정되지 않았습니다");
                 return;
@@ -704,7 +704,7 @@ namespace Rfid.App
             int fromNum;
             int toNum;
             // Pasted text and numbers too large for an int get the boxes' own message.
-            if (!int.TryParse(this.mtbFrom.Text.ToString().Trim(), out fromNum) || !int.TryParse(this.mtbTo.Text.ToString().Trim(), out toNum))
+            if (!int.TryParse(this.mtbFrom.Text.Trim(), out fromNum) || !int.TryParse(this.mtbTo.Text.Trim(), out toNum))
             {
                 MessageBox.Show("숫자만 입력해 주세요.");
                 return;
@@ -856,7 +856,7 @@ namespace Rfid.App
                 MessageBoxButtons.OKCancel, MessageBoxIcon.Question);
 
             // Cancel keeps the form open, and any other answer lets it close.
-            e.Cancel = result == DialogResult.Cancel ? true : false;
+            e.Cancel = result == DialogResult.Cancel;
         }
 
         private void btnReqRemove_Click(object sender, EventArgs e)

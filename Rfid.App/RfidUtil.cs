@@ -45,10 +45,9 @@ namespace Rfid.App
         public static string GetHeaderBinaryValue(string headerStr)
         {
             string result = "";
-            string cmp1 = headerStr;
-            for (int i = 0; i < cmp1.Length; i = i + 1)
+            for (int i = 0; i < headerStr.Length; i = i + 1)
             {
-                char ch1 = cmp1[i];
+                char ch1 = headerStr[i];
                 string text1 = Convert.ToString(Convert.ToInt16(ch1.ToString(), 0x10), 2);
                 while (text1.Length < 4)
                 {
@@ -99,7 +98,6 @@ namespace Rfid.App
         {
             try
             {
-                byte[] encData_byte = new byte[data.Length];
                 string encodedData = Convert.ToBase64String(Encoding.UTF8.GetBytes(data));
                 return encodedData;
             }
@@ -171,10 +169,9 @@ namespace Rfid.App
             double len = 0;
             char c;
             int i;
-            string val_str = src;
-            for (i = 0; i < val_str.Length; i++)
+            for (i = 0; i < src.Length; i++)
             {
-                c = val_str[i];
+                c = src[i];
                 if (char.GetUnicodeCategory(c).ToString() == "OtherLetter")
                 {
                     len += 2;
@@ -188,7 +185,7 @@ namespace Rfid.App
                     break;
                 }
             }
-            return val_str.Substring(0, i);
+            return src.Substring(0, i);
         }
         
         public static bool TestDBConnection(string server, string port, string connMethod, string sid, string userId, string pw)

@@ -480,7 +480,7 @@ namespace Rfid.App {
                                     // but the tag is counted as an error by the catch blocks below
                                     // and the batch stops.
                                     dataTx.UpdateRfidSerialNo(ConfigManager.DeviceConfig.SerialNo, fullTagID,
-                                        ConfigManager.MachineAddress, param.purchaseSequence, tagTypeCode, ((AbstractUser)ConfigManager.LoginMember).MemberId);
+                                        ConfigManager.MachineAddress, param.purchaseSequence, tagTypeCode, ConfigManager.LoginMember.MemberId);
                                     SetLogMessage("프로시져 처리 종료 : OK " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\r\n");
                                 }
                                 else if (!isTest && printMode == TagPrintMethod.PRINT_MODE_REWRITE)
@@ -492,7 +492,7 @@ namespace Rfid.App {
                                     {
                                         SetLogMessage("프로시져 호출 시작 : " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\r\n");
                                         dataTx.UpdateRfidSerialNo(ConfigManager.DeviceConfig.SerialNo, fullTagID,
-                                            ConfigManager.MachineAddress, param.purchaseSequence, tagTypeCode, ((AbstractUser)ConfigManager.LoginMember).MemberId);
+                                            ConfigManager.MachineAddress, param.purchaseSequence, tagTypeCode, ConfigManager.LoginMember.MemberId);
                                         SetLogMessage("프로시져 처리 종료 : OK " + DateTime.Now.ToString("yyyy/MM/dd HH:mm:ss") + "\r\n");
                                     }
                                     else if (param.currentTagID.Substring(param.currentTagID.Length - 2, 2).Trim() == "01")
@@ -604,7 +604,7 @@ namespace Rfid.App {
             {
                 this.progressBar1.Value = vv;
             }
-            int pp = (int)Math.Round(Math.Round((double)vv / (double)progressBar1.Maximum, 2) * 100);
+            int pp = (int)Math.Round(Math.Round((double)vv / progressBar1.Maximum, 2) * 100);
             SetLabel(pp.ToString() + "%");
         }
 

@@ -36,7 +36,7 @@ namespace Rfid.App.BizDac
         foreach (DataRow row in executer.ExecuteQuery(SQL, CommandType.Text).Select())
         {
           // COUNT always yields exactly one row, so the loop assigns the flag once.
-          flag = Convert.ToInt32(row["USR_CNT"]) > 0 ? true : false;
+          flag = Convert.ToInt32(row["USR_CNT"]) > 0;
         }
       }
       catch (Exception ex)

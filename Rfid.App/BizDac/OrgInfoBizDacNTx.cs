@@ -42,7 +42,7 @@ namespace Rfid.App.BizDac
       string bizcode = "";
       try
       {
-        Rfid.Database.Oracle.OracleDbExecuter executer1 = new Rfid.Database.Oracle.OracleDbExecuter(ConfigManager.DatabaseConfig);
+        OracleDbExecuter executer = new OracleDbExecuter(ConfigManager.DatabaseConfig);
         // The scalar subquery must match exactly one root department, or Oracle rejects the query.
         string sqlOrgCode = @"select code, code_ctn from slfanrfidcommon 
                                     where code_id = 'SLF005' and substr(code,1,4)= 
@@ -50,12 +50,12 @@ namespace Rfid.App.BizDac
         // Characters 4-6 of the code give org_code and 7-8 give biz_code, e.g. "ABCDEFGHIJ" gives
         // "DEF" and "GH".
         string sqlBizCode = "select substr(code,4,3) as org_code, substr(code,7,2) as biz_code from slfanrfidcommon where code_id = 'SLF001'";
-        foreach (DataRow row in executer1.ExecuteQuery(sqlOrgCode, CommandType.Text).Select())
+        foreach (DataRow row in executer.ExecuteQuery(sqlOrgCode, CommandType.Text).Select())
         {
           name = row["CODE_CTN"].ToString();
         }
         // With several rows the last one wins. With none, the empty strings are kept.
-        foreach (DataRow row in executer1.ExecuteQuery(sqlBizCode, CommandType.Text).Select())
+        foreach (DataRow row in executer.ExecuteQuery(sqlBizCode, CommandType.Text).Select())
         {
           code = row["ORG_CODE"].ToString();
           bizcode = row["BIZ_CODE"].ToString();

@@ -58,8 +58,7 @@ namespace Rfid.App.BizDac
                 endDate = dateRange.ToDate.ToString(convertDTFormat);
             }
 
-            string queryStr = "";
-            queryStr = @"select distinct 0 as sno, a.purc_sno, a.tag_id, a.atcl_cat_no, NVL(b.atcl_cat_nm,' ') as atcl_cat_nm, NVL(c.atcl_siz_nm,' ') as atcl_siz_nm, d.dept_nm, f.code_ctn, a.tag_form, a.chg_ymd, decode(a.chg_amt,NULL,0,to_number(a.chg_amt)) as chg_amt, a.purc_ymd, c.atcl_siz_no, a.update_date, a.depo_plc, g.code_ctn as chg_code   
+            string queryStr = @"select distinct 0 as sno, a.purc_sno, a.tag_id, a.atcl_cat_no, NVL(b.atcl_cat_nm,' ') as atcl_cat_nm, NVL(c.atcl_siz_nm,' ') as atcl_siz_nm, d.dept_nm, f.code_ctn, a.tag_form, a.chg_ymd, decode(a.chg_amt,NULL,0,to_number(a.chg_amt)) as chg_amt, a.purc_ymd, c.atcl_siz_no, a.update_date, a.depo_plc, g.code_ctn as chg_code   
 															from slfanrfidmaster a, slfanrfiditem b, slfanrfidspec c, slfanrfiddept d, (select * from slfanrfidcommon e where e.code_id='SLF003') f, (select * from slfanrfidcommon where code_id='SLF017') g 
 															where a.atcl_cat_no = b.atcl_cat_no and (a.atcl_cat_no = c.atcl_cat_no and a.atcl_siz_no = c.atcl_siz_no) and a.dept_code = d.dept_code(+) and a.tag_form = f.code(+) and a.chg_code = g.code(+) ";
 
@@ -103,9 +102,8 @@ namespace Rfid.App.BizDac
             }
             try
             {
-                OracleDbExecuter exec = new OracleDbExecuter(connectionConfig as OracleDatabaseConfig);
-                DataTable result = new DataTable();
-                result = exec.ExecuteQuery(queryStr, CommandType.Text);
+                OracleDbExecuter exec = new OracleDbExecuter(connectionConfig);
+                DataTable result = exec.ExecuteQuery(queryStr, CommandType.Text);
                 for (int i = 0; i < result.Rows.Count; i++)
                 {
                     result.Rows[i]["SNO"] = i + 1;
@@ -142,8 +140,7 @@ namespace Rfid.App.BizDac
                 startDate2 = dateRange2.FromDate.ToString(convertDTFormat);
                 endDate2 = dateRange2.ToDate.ToString(convertDTFormat);
             }
-            string queryStr = "";
-            queryStr = @"select distinct 0 as sno, a.purc_sno, a.tag_id, a.atcl_cat_no, NVL(b.atcl_cat_nm,' ') as atcl_cat_nm, NVL(c.atcl_siz_nm,' ') as atcl_siz_nm, d.dept_nm, f.code_ctn, a.tag_form, a.chg_ymd, decode(a.chg_amt,NULL,0,to_number(a.chg_amt)) as chg_amt, a.purc_ymd, c.atcl_siz_no, a.update_date, a.depo_plc, g.code_ctn as chg_code   
+            string queryStr = @"select distinct 0 as sno, a.purc_sno, a.tag_id, a.atcl_cat_no, NVL(b.atcl_cat_nm,' ') as atcl_cat_nm, NVL(c.atcl_siz_nm,' ') as atcl_siz_nm, d.dept_nm, f.code_ctn, a.tag_form, a.chg_ymd, decode(a.chg_amt,NULL,0,to_number(a.chg_amt)) as chg_amt, a.purc_ymd, c.atcl_siz_no, a.update_date, a.depo_plc, g.code_ctn as chg_code   
 															from slfanrfidmaster a, slfanrfiditem b, slfanrfidspec c, slfanrfiddept d, (select * from slfanrfidcommon e where e.code_id='SLF003') f, (select * from slfanrfidcommon where code_id='SLF017') g 
 															where a.atcl_cat_no = b.atcl_cat_no and (a.atcl_cat_no = c.atcl_cat_no and a.atcl_siz_no = c.atcl_siz_no) and a.dept_code = d.dept_code(+) and a.tag_form = f.code(+) and a.chg_code = g.code(+) ";
 
@@ -201,9 +198,8 @@ namespace Rfid.App.BizDac
             }
             try
             {
-                OracleDbExecuter exec = new OracleDbExecuter(connectionConfig as OracleDatabaseConfig);
-                DataTable result = new DataTable();
-                result = exec.ExecuteQuery(queryStr, CommandType.Text);
+                OracleDbExecuter exec = new OracleDbExecuter(connectionConfig);
+                DataTable result = exec.ExecuteQuery(queryStr, CommandType.Text);
                 for (int i = 0; i < result.Rows.Count; i++)
                 {
                     result.Rows[i]["SNO"] = i + 1;

@@ -47,7 +47,7 @@ namespace Rfid.App.BizDac
                     new SqlParameter("TFORM", tagType),
                     new SqlParameter("TUSER", memberId)
                 };
-                return ((new OracleDbExecuter(connectionConfig as OracleDatabaseConfig)).ExecuteNonQuery(Query.Update_PrintedTagSerialNo, System.Data.CommandType.StoredProcedure, pParam));
+                return new OracleDbExecuter(connectionConfig).ExecuteNonQuery(Query.Update_PrintedTagSerialNo, System.Data.CommandType.StoredProcedure, pParam);
             }
             catch (OracleException err)
             {
@@ -78,7 +78,7 @@ namespace Rfid.App.BizDac
                     new SqlParameter("TWHY",  twhy),
                     new SqlParameter("TUSER", memberId)
                 };
-                return ((new OracleDbExecuter(connectionConfig as OracleDatabaseConfig)).ExecuteNonQuery(Query.Remove_RFIDTagID, System.Data.CommandType.StoredProcedure, pParam));
+                return new OracleDbExecuter(connectionConfig).ExecuteNonQuery(Query.Remove_RFIDTagID, System.Data.CommandType.StoredProcedure, pParam);
             }
             catch (OracleException err)
             {

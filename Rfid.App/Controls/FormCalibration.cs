@@ -149,8 +149,7 @@ namespace Rfid.App.Controls
  
                     for (int k = 0; k < retry; k++)
                     {
-                        int writeTime = 0;
-                        writeTime = TagPrinter.WriteTag(4, 4, "11223344", 5000);
+                        int writeTime = TagPrinter.WriteTag(4, 4, "11223344", 5000);
                         
                         sTime1 = System.DateTime.Now;
                         do

@@ -230,10 +230,8 @@ namespace Rfid.App.TagPrint
             // shifted, and only then is the result sent. Each inserted line ends with the original
             // anchor text, so the shift below still finds it. The inserted line itself (AZ,89 /
             // AZ,23 / AZ,49) is not moved.
-            string form = "";
-
             //RFID Label BZPL 폼 가져오기
-            form = tagForm.GetForm(ConfigManager.DeviceConfig.Model, tagTypes);
+            string form = tagForm.GetForm(ConfigManager.DeviceConfig.Model, tagTypes);
 
             ClearForm();
 
