@@ -255,27 +255,19 @@ namespace Rfid.App.BizDac
         ConfigManager.CheckXML(doc);
 
         //서버 설정
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/DatabaseConnection/server");
-        string server = singleNode1.InnerText;
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/DatabaseConnection/port");
-        string port = singleNode2.InnerText;
-        XmlNode singleNode3 = doc.SelectSingleNode("/Privirex/DatabaseConnection/sid");
-        string sid = singleNode3.InnerText;
-        XmlNode singleNode4 = doc.SelectSingleNode("/Privirex/DatabaseConnection/userId");
-        string userId = singleNode4.InnerText;
-        XmlNode singleNode5 = doc.SelectSingleNode("/Privirex/DatabaseConnection/password");
-        string str = singleNode5.InnerText;
-        XmlNode singleNode6 = doc.SelectSingleNode("/Privirex/DatabaseConnection/method");
-        string method = singleNode6.InnerText.Trim();
+        string server = doc.SelectSingleNode("/Privirex/DatabaseConnection/server").InnerText;
+        string port = doc.SelectSingleNode("/Privirex/DatabaseConnection/port").InnerText;
+        string sid = doc.SelectSingleNode("/Privirex/DatabaseConnection/sid").InnerText;
+        string userId = doc.SelectSingleNode("/Privirex/DatabaseConnection/userId").InnerText;
+        string password = doc.SelectSingleNode("/Privirex/DatabaseConnection/password").InnerText;
+        string method = doc.SelectSingleNode("/Privirex/DatabaseConnection/method").InnerText.Trim();
         // The password is stored Base64-encoded. Keep this decode and the encode in saveDBConfig
         // in step.
-        ConfigManager.databaseConfig = new OracleDatabaseConfig(server, port, method, sid, userId, RfidUtil.base64Decode(str));
-        XmlNode singleNode7 = doc.SelectSingleNode("/Privirex/Printer/serialNo");
-        ConfigManager.workingPrinterId = singleNode7.InnerText;
-        XmlNode singleNode8 = doc.SelectSingleNode("/Privirex/Printer/serialAuth");
+        ConfigManager.databaseConfig = new OracleDatabaseConfig(server, port, method, sid, userId, RfidUtil.base64Decode(password));
+        ConfigManager.workingPrinterId = doc.SelectSingleNode("/Privirex/Printer/serialNo").InnerText;
         // This node exists only because CheckXML adds it. saveWorkingPrinterIdAuth sets it to
         // "OK".
-        ConfigManager.workingPrinterIdAuth = singleNode8.InnerText.Trim();
+        ConfigManager.workingPrinterIdAuth = doc.SelectSingleNode("/Privirex/Printer/serialAuth").InnerText.Trim();
 
         //machineAddress 설정
         foreach (IPAddress ipAddress in Dns.GetHostAddresses(Dns.GetHostName()))
@@ -287,50 +279,39 @@ namespace Rfid.App.BizDac
         }
 
         //OrgConfig 설정
-        XmlNode singleNode9 = doc.SelectSingleNode("/Privirex/Organization/orgcode");
-        string str1 = singleNode9.InnerText;
-        XmlNode singleNode10 = doc.SelectSingleNode("/Privirex/Organization/orgname");
-        string str2 = singleNode10.InnerText;
-        XmlNode singleNode11 = doc.SelectSingleNode("/Privirex/Organization/bizcode");
-        string str3 = singleNode11.InnerText;
-        ConfigManager.orgConfig = new OrgConfig(str1, str2, str3);
+        string orgCode = doc.SelectSingleNode("/Privirex/Organization/orgcode").InnerText;
+        string orgName = doc.SelectSingleNode("/Privirex/Organization/orgname").InnerText;
+        string bizCode = doc.SelectSingleNode("/Privirex/Organization/bizcode").InnerText;
+        ConfigManager.orgConfig = new OrgConfig(orgCode, orgName, bizCode);
 
         //DeviceConfig 설정
-        XmlNode singleNode12 = doc.SelectSingleNode("/Privirex/Printer/serialNo");
-        string str4 = singleNode12.InnerText;
-        XmlNode singleNode13 = doc.SelectSingleNode("/Privirex/Printer/model");
-        string str5 = singleNode13.InnerText;
-        XmlNode singleNode14 = doc.SelectSingleNode("/Privirex/Printer/porttype");
-        string str6 = singleNode14.InnerText;
-        XmlNode singleNode15 = doc.SelectSingleNode("/Privirex/Printer/ethip");
-        string str7 = singleNode15.InnerText;
-        XmlNode singleNode16 = doc.SelectSingleNode("/Privirex/Printer/ethport");
-        string str8 = singleNode16.InnerText;
+        string serialNo = doc.SelectSingleNode("/Privirex/Printer/serialNo").InnerText;
+        string model = doc.SelectSingleNode("/Privirex/Printer/model").InnerText;
+        string portType = doc.SelectSingleNode("/Privirex/Printer/porttype").InnerText;
+        string ethIp = doc.SelectSingleNode("/Privirex/Printer/ethip").InnerText;
+        string ethPort = doc.SelectSingleNode("/Privirex/Printer/ethport").InnerText;
         // porttype and ethport must parse as Int32. Empty or non-numeric text throws and ends up
         // as InitializeException.
-        ConfigManager.deviceConfig = new DeviceConfig(str4, str5, Convert.ToInt32(str6), str7, Convert.ToInt32(str8));
+        ConfigManager.deviceConfig = new DeviceConfig(serialNo, model, Convert.ToInt32(portType), ethIp, Convert.ToInt32(ethPort));
 
         //LabelConfig 설정
-        XmlNode singleNode17 = doc.SelectSingleNode("/Privirex/Title/description");
-        ConfigManager.titleDesc = singleNode17.InnerText;
-        XmlNode singleNode18 = doc.SelectSingleNode("/Privirex/RFTAG/useridentification");
-        ConfigManager.userTagSerial = singleNode18.InnerText;
-        XmlNode singleNode19 = doc.SelectSingleNode("/Privirex/LabelConfig/topHeaderInclude");
+        ConfigManager.titleDesc = doc.SelectSingleNode("/Privirex/Title/description").InnerText;
+        ConfigManager.userTagSerial = doc.SelectSingleNode("/Privirex/RFTAG/useridentification").InnerText;
+        XmlNode topHeaderNode = doc.SelectSingleNode("/Privirex/LabelConfig/topHeaderInclude");
         // An empty element falls back to "00", the same value the default file holds.
-        ConfigManager.topHeaderInclude = !(singleNode19.InnerText == "") ? singleNode19.InnerText : "00";
-        XmlNode singleNode20 = doc.SelectSingleNode("/Privirex/LabelConfig/etcStrInclude");
+        ConfigManager.topHeaderInclude = !(topHeaderNode.InnerText == "") ? topHeaderNode.InnerText : "00";
+        XmlNode etcStrNode = doc.SelectSingleNode("/Privirex/LabelConfig/etcStrInclude");
         // An empty element falls back to "01", the same value the default file holds.
-        ConfigManager.etcStrInclude = !(singleNode20.InnerText == "") ? singleNode20.InnerText : "01";
-        XmlNode singleNode21 = doc.SelectSingleNode("/Privirex/LabelConfig/useRewriteLabel");
+        ConfigManager.etcStrInclude = !(etcStrNode.InnerText == "") ? etcStrNode.InnerText : "01";
+        XmlNode useRewriteLabelNode = doc.SelectSingleNode("/Privirex/LabelConfig/useRewriteLabel");
         // Only the exact texts "True" and "False" are accepted, case-sensitively. Anything else,
         // "true" included, gives false. saveLabelConfig writes exactly these two forms.
-        ConfigManager.useRewriteLabel = !(string.IsNullOrEmpty(singleNode21.InnerText) || singleNode21.InnerText != "True" && singleNode21.InnerText != "False") ? Convert.ToBoolean(singleNode21.InnerText) : false;
-        XmlNode singleNode22 = doc.SelectSingleNode("/Privirex/LabelConfig/rewriteStr");
-        ConfigManager.rewriteStr = singleNode22.InnerText;
-        XmlNode singleNode23 = doc.SelectSingleNode("/Privirex/PrintingStatus/cnt");
+        ConfigManager.useRewriteLabel = !(string.IsNullOrEmpty(useRewriteLabelNode.InnerText) || useRewriteLabelNode.InnerText != "True" && useRewriteLabelNode.InnerText != "False") ? Convert.ToBoolean(useRewriteLabelNode.InnerText) : false;
+        ConfigManager.rewriteStr = doc.SelectSingleNode("/Privirex/LabelConfig/rewriteStr").InnerText;
+        XmlNode countNode = doc.SelectSingleNode("/Privirex/PrintingStatus/cnt");
         // A blank count gives 0. Surrounding spaces are accepted, but other non-numeric text
         // throws.
-        ConfigManager.prtOutCnt = !string.IsNullOrEmpty(singleNode23.InnerText.Trim()) ? Convert.ToInt32(singleNode23.InnerText) : 0;
+        ConfigManager.prtOutCnt = !string.IsNullOrEmpty(countNode.InnerText.Trim()) ? Convert.ToInt32(countNode.InnerText) : 0;
       }
       catch (Exception ex)
       {
@@ -349,9 +330,9 @@ namespace Rfid.App.BizDac
     {
       XmlDocument doc = new XmlDocument();
       doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
-      XmlNode singleNode = doc.SelectSingleNode("/Privirex/TagSerialGenerator/maxNo");
+      XmlNode maxNoNode = doc.SelectSingleNode("/Privirex/TagSerialGenerator/maxNo");
       long result = 0;
-      if (long.TryParse(singleNode.InnerText, out result))
+      if (long.TryParse(maxNoNode.InnerText, out result))
       {
         ++result;
       }
@@ -360,7 +341,7 @@ namespace Rfid.App.BizDac
         result = 1L;
       }
 
-        singleNode.InnerText = result.ToString();
+        maxNoNode.InnerText = result.ToString();
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
         // Ten-digit zero padding after the user prefix, e.g. maxNo 41 and UserTagSerial "AB" give
         // "AB0000000042".
@@ -397,20 +378,20 @@ namespace Rfid.App.BizDac
         XmlDocument doc = new XmlDocument();
         doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
 
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/DatabaseConnection/server");
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/DatabaseConnection/port");
-        XmlNode singleNode3 = doc.SelectSingleNode("/Privirex/DatabaseConnection/sid");
-        XmlNode singleNode4 = doc.SelectSingleNode("/Privirex/DatabaseConnection/userId");
-        XmlNode singleNode5 = doc.SelectSingleNode("/Privirex/DatabaseConnection/password");
-        XmlNode singleNode6 = doc.SelectSingleNode("/Privirex/DatabaseConnection/method");
+        XmlNode serverNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/server");
+        XmlNode portNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/port");
+        XmlNode sidNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/sid");
+        XmlNode userIdNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/userId");
+        XmlNode passwordNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/password");
+        XmlNode methodNode = doc.SelectSingleNode("/Privirex/DatabaseConnection/method");
 
-        singleNode1.InnerText = server;
-        singleNode3.InnerText = sid;
-        singleNode4.InnerText = userId;
+        serverNode.InnerText = server;
+        sidNode.InnerText = sid;
+        userIdNode.InnerText = userId;
         // Stored Base64-encoded to match the decode in Initialize.
-        singleNode5.InnerText = RfidUtil.base64Encode(passwd);
-        singleNode6.InnerText = connMethod;
-        singleNode2.InnerText = port;
+        passwordNode.InnerText = RfidUtil.base64Encode(passwd);
+        methodNode.InnerText = connMethod;
+        portNode.InnerText = port;
 
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
@@ -427,12 +408,12 @@ namespace Rfid.App.BizDac
       {
         XmlDocument doc = new XmlDocument();
         doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/Organization/orgcode");
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/Organization/orgname");
-        XmlNode singleNode3 = doc.SelectSingleNode("/Privirex/Organization/bizcode");
-        singleNode1.InnerText = orgCode;
-        singleNode2.InnerText = orgName;
-        singleNode3.InnerText = bizCode;
+        XmlNode orgCodeNode = doc.SelectSingleNode("/Privirex/Organization/orgcode");
+        XmlNode orgNameNode = doc.SelectSingleNode("/Privirex/Organization/orgname");
+        XmlNode bizCodeNode = doc.SelectSingleNode("/Privirex/Organization/bizcode");
+        orgCodeNode.InnerText = orgCode;
+        orgNameNode.InnerText = orgName;
+        bizCodeNode.InnerText = bizCode;
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
       catch (Exception ex)
@@ -447,23 +428,23 @@ namespace Rfid.App.BizDac
       {
         XmlDocument doc = new XmlDocument();
         doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/Printer/serialNo");
+        XmlNode serialNoNode = doc.SelectSingleNode("/Privirex/Printer/serialNo");
         // Absent elements are skipped rather than failing. The other save methods throw when an
         // element is missing.
-        if (singleNode1 != null)
-          singleNode1.InnerText = serialNo;
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/Printer/model");
-        if (singleNode2 != null)
-          singleNode2.InnerText = model;
-        XmlNode singleNode3 = doc.SelectSingleNode("/Privirex/Printer/porttype");
-        if (singleNode3 != null)
-          singleNode3.InnerText = portType.ToString();
-        XmlNode singleNode4 = doc.SelectSingleNode("/Privirex/Printer/ethip");
-        if (singleNode4 != null)
-          singleNode4.InnerText = ethIp;
-        XmlNode singleNode5 = doc.SelectSingleNode("/Privirex/Printer/ethport");
-        if (singleNode5 != null)
-          singleNode5.InnerText = ethPort.ToString();
+        if (serialNoNode != null)
+          serialNoNode.InnerText = serialNo;
+        XmlNode modelNode = doc.SelectSingleNode("/Privirex/Printer/model");
+        if (modelNode != null)
+          modelNode.InnerText = model;
+        XmlNode portTypeNode = doc.SelectSingleNode("/Privirex/Printer/porttype");
+        if (portTypeNode != null)
+          portTypeNode.InnerText = portType.ToString();
+        XmlNode ethIpNode = doc.SelectSingleNode("/Privirex/Printer/ethip");
+        if (ethIpNode != null)
+          ethIpNode.InnerText = ethIp;
+        XmlNode ethPortNode = doc.SelectSingleNode("/Privirex/Printer/ethport");
+        if (ethPortNode != null)
+          ethPortNode.InnerText = ethPort.ToString();
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
       catch (Exception ex)
@@ -495,15 +476,15 @@ namespace Rfid.App.BizDac
       {
         XmlDocument doc = new XmlDocument();
         doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/LabelConfig/topHeaderInclude");
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/LabelConfig/etcStrInclude");
-        XmlNode singleNode3 = doc.SelectSingleNode("/Privirex/LabelConfig/useRewriteLabel");
-        XmlNode singleNode4 = doc.SelectSingleNode("/Privirex/LabelConfig/rewriteStr");
-        singleNode1.InnerText = headerInclude;
-        singleNode2.InnerText = etcInclude;
+        XmlNode topHeaderNode = doc.SelectSingleNode("/Privirex/LabelConfig/topHeaderInclude");
+        XmlNode etcStrNode = doc.SelectSingleNode("/Privirex/LabelConfig/etcStrInclude");
+        XmlNode useRewriteLabelNode = doc.SelectSingleNode("/Privirex/LabelConfig/useRewriteLabel");
+        XmlNode rewriteStrNode = doc.SelectSingleNode("/Privirex/LabelConfig/rewriteStr");
+        topHeaderNode.InnerText = headerInclude;
+        etcStrNode.InnerText = etcInclude;
         // Convert.ToString on a bool writes "True" or "False", the only forms Initialize accepts.
-        singleNode3.InnerText = Convert.ToString(useRewriteLabel);
-        singleNode4.InnerText = rewriteStr;
+        useRewriteLabelNode.InnerText = Convert.ToString(useRewriteLabel);
+        rewriteStrNode.InnerText = rewriteStr;
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
       catch (Exception ex)
@@ -535,14 +516,13 @@ namespace Rfid.App.BizDac
     {
       try
       {
-        string str1 = ConfigManager.tnsdata;
         // The "xe" replacement runs last and is case-sensitive, so it cannot alter the uppercased
         // alias or the uppercase keywords.
-        string str2 = str1.Replace("LOCAL_TEST", sid.ToUpper()).Replace("127.0.0.1", serverip).Replace("xe", sid.ToLower());
-        MessageBox.Show(str2, "tsnames.ora", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+        string tnsEntry = ConfigManager.tnsdata.Replace("LOCAL_TEST", sid.ToUpper()).Replace("127.0.0.1", serverip).Replace("xe", sid.ToLower());
+        MessageBox.Show(tnsEntry, "tsnames.ora", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
         FileStream fileStream = new FileStream("tnsnames.ora", FileMode.Create);
         StreamWriter streamWriter = new StreamWriter(fileStream);
-        streamWriter.Write(str2);
+        streamWriter.Write(tnsEntry);
         streamWriter.Flush();
         streamWriter.Close();
         fileStream.Close();
@@ -576,17 +556,17 @@ namespace Rfid.App.BizDac
       {
         XmlDocument doc = new XmlDocument();
         doc.Load(ConfigManager.CONFIG_FILE_FULL_PATH);
-        XmlNode singleNode1 = doc.SelectSingleNode("/Privirex/Printer/serialAuth");
-        if (singleNode1 != null)
+        XmlNode serialAuthNode = doc.SelectSingleNode("/Privirex/Printer/serialAuth");
+        if (serialAuthNode != null)
         {
           // Any call marks the printer as authorized. WorkingPrinterIdAuth in memory stays
           // unchanged until Initialize runs again.
-          singleNode1.InnerText = "OK";
+          serialAuthNode.InnerText = "OK";
         }
-        XmlNode singleNode2 = doc.SelectSingleNode("/Privirex/Printer/serialNo");
-        if (singleNode2 != null)
+        XmlNode serialNoNode = doc.SelectSingleNode("/Privirex/Printer/serialNo");
+        if (serialNoNode != null)
         {
-          singleNode2.InnerText = strSerialNo;
+          serialNoNode.InnerText = strSerialNo;
         }
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
@@ -609,119 +589,119 @@ namespace Rfid.App.BizDac
     /// </summary>
     private static void CheckXML(XmlDocument doc)
     {
-      bool flag = false;
+      bool changed = false;
       try
       {
-        XmlNode writeNode1 = doc.SelectSingleNode("/Privirex/Printer");
-        if (writeNode1 != null)
+        XmlNode printerNode = doc.SelectSingleNode("/Privirex/Printer");
+        if (printerNode != null)
         {
           if (doc.SelectSingleNode("/Privirex/Printer/serialNo") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "serialNo", null);
             node.InnerText = "";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/Printer/serialAuth") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "serialAuth", null);
             node.InnerText = "";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/Printer/model") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "model", null);
             node.InnerText = "BT-002";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/Printer/porttype") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "porttype", null);
             node.InnerText = "0";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/Printer/ethip") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "ethip", null);
             node.InnerText = "";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/Printer/ethport") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "ethport", null);
             node.InnerText = "9100";
-            writeNode1.AppendChild(node);
-            flag = true;
+            printerNode.AppendChild(node);
+            changed = true;
           }
         }
-        XmlNode writeNode2 = doc.SelectSingleNode("/Privirex/DatabaseConnection");
-        if (writeNode2 != null)
+        XmlNode databaseNode = doc.SelectSingleNode("/Privirex/DatabaseConnection");
+        if (databaseNode != null)
         {
           if (doc.SelectSingleNode("/Privirex/DatabaseConnection/server") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "server", null);
             node.InnerText = "";
-            writeNode2.AppendChild(node);
-            flag = true;
+            databaseNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/DatabaseConnection/port") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "port", null);
             node.InnerText = "1521";
-            writeNode2.AppendChild(node);
-            flag = true;
+            databaseNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/DatabaseConnection/sid") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "sid", null);
             node.InnerText = "";
-            writeNode2.AppendChild(node);
-            flag = true;
+            databaseNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/DatabaseConnection/method") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "method", null);
             node.InnerText = "SID";
-            writeNode2.AppendChild(node);
-            flag = true;
+            databaseNode.AppendChild(node);
+            changed = true;
           }
         }
-        XmlNode writeNode3 = doc.SelectSingleNode("/Privirex/PrintingStatus");
+        XmlNode printingStatusNode = doc.SelectSingleNode("/Privirex/PrintingStatus");
         // PrintingStatus is the only parent element created when missing.
-        if (writeNode3 == null)
+        if (printingStatusNode == null)
         {
-          XmlNode writeNode4 = doc.SelectSingleNode("/Privirex");
+          XmlNode rootNode = doc.SelectSingleNode("/Privirex");
           XmlNode node = doc.CreateNode(XmlNodeType.Element, "PrintingStatus", null);
           node.InnerText = "";
-          writeNode4.AppendChild(node);
-          flag = true;
+          rootNode.AppendChild(node);
+          changed = true;
           // Selected again so the date and cnt children below attach to the newly added element.
-          writeNode3 = doc.SelectSingleNode("/Privirex/PrintingStatus");
+          printingStatusNode = doc.SelectSingleNode("/Privirex/PrintingStatus");
         }
-        if (writeNode3 != null)
+        if (printingStatusNode != null)
         {
           if (doc.SelectSingleNode("/Privirex/PrintingStatus/date") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "date", null);
             node.InnerText = "";
-            writeNode3.AppendChild(node);
-            flag = true;
+            printingStatusNode.AppendChild(node);
+            changed = true;
           }
           if (doc.SelectSingleNode("/Privirex/PrintingStatus/cnt") == null)
           {
             XmlNode node = doc.CreateNode(XmlNodeType.Element, "cnt", null);
             node.InnerText = "";
-            writeNode3.AppendChild(node);
-            flag = true;
-            writeNode3 = doc.SelectSingleNode("/Privirex/PrintingStatus");
+            printingStatusNode.AppendChild(node);
+            changed = true;
+            printingStatusNode = doc.SelectSingleNode("/Privirex/PrintingStatus");
           }
         }
         // Skips rewriting the file when nothing changed.
-        if (!flag)
+        if (!changed)
           return;
         doc.Save(ConfigManager.CONFIG_FILE_FULL_PATH);
       }
