@@ -250,7 +250,7 @@ namespace Rfid.App
             this.radioTarget.TabIndex = 16;
             this.radioTarget.Text = "전체";
             this.radioTarget.UseVisualStyleBackColor = true;
-            this.radioTarget.CheckedChanged += new System.EventHandler(this.radioTarget_CheckedChanged_1);
+            this.radioTarget.CheckedChanged += new System.EventHandler(this.radioTarget_CheckedChanged);
             // 
             // radioTarget2
             // 
@@ -264,7 +264,7 @@ namespace Rfid.App
             this.radioTarget2.TabStop = true;
             this.radioTarget2.Text = "직접선택";
             this.radioTarget2.UseVisualStyleBackColor = false;
-            this.radioTarget2.CheckedChanged += new System.EventHandler(this.radioTarget2_CheckedChanged_1);
+            this.radioTarget2.CheckedChanged += new System.EventHandler(this.radioTarget2_CheckedChanged);
             // 
             // radioTarget3
             // 
@@ -276,7 +276,7 @@ namespace Rfid.App
             this.radioTarget3.TabIndex = 18;
             this.radioTarget3.Text = "범위지정";
             this.radioTarget3.UseVisualStyleBackColor = false;
-            this.radioTarget3.CheckedChanged += new System.EventHandler(this.radioTarget3_CheckedChanged_1);
+            this.radioTarget3.CheckedChanged += new System.EventHandler(this.radioTarget3_CheckedChanged);
             // 
             // btnRePrint
             // 

@@ -73,16 +73,16 @@ namespace Rfid.App
         private void SetRfidList()
         {
             long[] cost = this.ucSearchCondition.ucCost.Cost;
-            DateRange dt = null;
-            DateRange dt2 = null;
+            DateRange dateRange = null;
+            DateRange dateRange2 = null;
             // An unchecked date range stays null, and validation then skips that range.
             if (this.ucSearchCondition.ucDateRange.ChkUseEnabled)
             {
-                dt = this.ucSearchCondition.ucDateRange.EnteredDate;
+                dateRange = this.ucSearchCondition.ucDateRange.EnteredDate;
             }
             if (this.ucSearchCondition.ucDateRange2.ChkUseEnabled)
             {
-                dt2 = this.ucSearchCondition.ucDateRange2.EnteredDate;
+                dateRange2 = this.ucSearchCondition.ucDateRange2.EnteredDate;
             }
 
             Rfid.Data.User.AbstractDepartment department = this.ucSearchCondition.ucDepartment.SelectedDepartment;
@@ -95,7 +95,7 @@ namespace Rfid.App
             string atclSizNm = this.ucSearchCondition.ucAtclSiz.AtclSizName;
             string atclSizNum = this.ucSearchCondition.ucAtclSizNum.AtclSizNum;
 
-            if (!searchConditionValidation(cost, dt, dt2, atclName, printedTag, notPrintedTag)) { return; }
+            if (!searchConditionValidation(cost, dateRange, dateRange2, atclName, printedTag, notPrintedTag)) { return; }
 
             statusLabel.Text = "데이터베이스로부터 정보를 조회중 ...";
 
@@ -107,18 +107,18 @@ namespace Rfid.App
             {
                 string purcSNO = this.ucSearchCondition.ucPurchaseSerialNo.P_SNO;
 
-                var dt1 = dac.GetNonTagRfidList(cost, department, acquisition, dt, dt2, atclName, printedTag, notPrintedTag,
+                var rfidList = dac.GetNonTagRfidList(cost, department, acquisition, dateRange, dateRange2, atclName, printedTag, notPrintedTag,
                     purcSNO, atclNum, atclSizNum, atclSizNm, sortColumn, sortDirection);
-                this.dgRfidList.DataSource = dt1;
+                this.dgRfidList.DataSource = rfidList;
 
             }
             else
             {
                 string purc_sno_column_name = "구입일련번호";
                 DataTable excelData = this.ucSearchCondition.ucPurchaseSerialNo.PurcSNO_DataTable;
-                var columnExists1 = excelData.Columns.Contains("구입일련번호");
-                var columnExists2 = excelData.Columns.Contains(TAG_PURC_SNO);
-                if (!columnExists1 && !columnExists2)
+                var serialColumnExists = excelData.Columns.Contains("구입일련번호");
+                var purcSnoColumnExists = excelData.Columns.Contains(TAG_PURC_SNO);
+                if (!serialColumnExists && !purcSnoColumnExists)
                 {
                     MessageBox.Show("엑셀 데이터에 '구입일련번호' 또는 'purc_sno' 열이 존재하지 않습니다.", "경고", MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
@@ -128,12 +128,12 @@ namespace Rfid.App
 
                 // The query runs with an empty serial filter, and the sheet then narrows the rows
                 // on the client side.
-                var dt1 = dac.GetNonTagRfidList(cost, department, acquisition, dt, dt2, atclName, printedTag, notPrintedTag,
+                var rfidList = dac.GetNonTagRfidList(cost, department, acquisition, dateRange, dateRange2, atclName, printedTag, notPrintedTag,
                 "", atclNum, atclSizNum, atclSizNm, sortColumn, sortDirection);
 
                 // Clone copies only the schema, so the joined rows land in a table shaped like the
                 // query result.
-                var dt2_1 = dt1.Clone();
+                var filteredList = rfidList.Clone();
 
                 // When the sheet has both columns, the Korean header takes precedence over
                 // purc_sno.
@@ -150,8 +150,8 @@ namespace Rfid.App
                 // dropped, and a serial that appears twice in the sheet yields the asset twice.
                 // Both key columns must hold strings, because Field<String> throws on any other
                 // column type.
-                var target1 =
-                    from rfidmaster in dt1.AsEnumerable()
+                var joinedRows =
+                    from rfidmaster in rfidList.AsEnumerable()
                     join purc in excelData.AsEnumerable()
                     on rfidmaster.Field<String>(TAG_PURC_SNO) equals purc.Field<String>(purc_sno_column_name)
                     select new
@@ -178,9 +178,9 @@ namespace Rfid.App
 
                 int sno = 0;
 
-                foreach (var target in target1)
+                foreach (var target in joinedRows)
                 {
-                    DataRow newRow = dt2_1.NewRow();
+                    DataRow newRow = filteredList.NewRow();
 
                     // Rows are renumbered from 1 in join order, so in this path sno is a position
                     // in the result and not the number the query returned.
@@ -201,12 +201,12 @@ namespace Rfid.App
                     newRow["depo_plc"] = target.depo_plc;
                     newRow["chg_code"] = target.chg_code;
 
-                    dt2_1.Rows.Add(newRow);
+                    filteredList.Rows.Add(newRow);
                 }
-                this.dgRfidList.DataSource = dt2_1;
+                this.dgRfidList.DataSource = filteredList;
 
-                dt1.Clear();
-                dt1 = null;
+                rfidList.Clear();
+                rfidList = null;
             }
 
 
@@ -241,7 +241,7 @@ namespace Rfid.App
         /// Checks run in order, and only the first failing condition is reported. cost must hold at
         /// least two entries, the lower bound first.
         /// </summary>
-        private bool searchConditionValidation(long[] cost, DateRange dt, DateRange dt2,
+        private bool searchConditionValidation(long[] cost, DateRange dateRange, DateRange dateRange2,
             string atclName, bool printedTag, bool notPrintedTag)
         {
             string costStart = cost[0].ToString(); // 取得金額 始
@@ -257,7 +257,7 @@ namespace Rfid.App
             {
                 MessageBox.Show("취득금액 조건지정이 잘못되었습니다.");
             }
-            else if (dt != null && dt.FromDate > dt.ToDate || dt2 != null && dt2.FromDate > dt2.ToDate)
+            else if (dateRange != null && dateRange.FromDate > dateRange.ToDate || dateRange2 != null && dateRange2.FromDate > dateRange2.ToDate)
             {
                 MessageBox.Show("검색기간의 시작일은 종료일보다 클 수 없습니다.");
             }
@@ -650,7 +650,7 @@ namespace Rfid.App
         /// <summary>
         /// Range mode clears the selection, so only rows chosen with btnChoice are printed.
         /// </summary>
-        private void radioTarget3_CheckedChanged_1(object sender, EventArgs e)
+        private void radioTarget3_CheckedChanged(object sender, EventArgs e)
         {
             this.dgRfidList.ClearSelection();
             this.mtbTo.Enabled = true;
@@ -658,7 +658,7 @@ namespace Rfid.App
             this.btnChoice.Enabled = true;
         }
 
-        private void radioTarget2_CheckedChanged_1(object sender, EventArgs e)
+        private void radioTarget2_CheckedChanged(object sender, EventArgs e)
         {
             this.dgRfidList.ClearSelection();
             if (this.mtbFrom.Enabled ||
@@ -674,7 +674,7 @@ namespace Rfid.App
         /// Choosing all selects every grid row, so a following print uses the whole result, up to
         /// the 2000 limit.
         /// </summary>
-        private void radioTarget_CheckedChanged_1(object sender, EventArgs e)
+        private void radioTarget_CheckedChanged(object sender, EventArgs e)
         {
             this.dgRfidList.SelectAll();
             if (this.mtbFrom.Enabled ||

@@ -24,8 +24,8 @@ namespace Rfid.App
             string result = "";
             for (int i = 0; i <= fullEncodedStr.Length - 8; i = i + 8)
             {
-                byte num1 = Convert.ToByte(fullEncodedStr.Substring(i, 8), 2);
-                result = result + string.Format("{0:x2}", num1).ToUpper();
+                byte octet = Convert.ToByte(fullEncodedStr.Substring(i, 8), 2);
+                result = result + string.Format("{0:x2}", octet).ToUpper();
             }
             return result;
         }
@@ -36,8 +36,8 @@ namespace Rfid.App
             string result = "";
             for (int i = 0; i <= fullStr.Length - 8; i = i + 8)
             {
-                byte num1 = Convert.ToByte(fullStr.Substring(i, 8), 2);
-                result = result + string.Format("{0:x2}", num1).ToUpper();
+                byte octet = Convert.ToByte(fullStr.Substring(i, 8), 2);
+                result = result + string.Format("{0:x2}", octet).ToUpper();
             }            
             return result;
         }
@@ -47,13 +47,13 @@ namespace Rfid.App
             string result = "";
             for (int i = 0; i < headerStr.Length; i = i + 1)
             {
-                char ch1 = headerStr[i];
-                string text1 = Convert.ToString(Convert.ToInt16(ch1.ToString(), 0x10), 2);
-                while (text1.Length < 4)
+                char hexDigit = headerStr[i];
+                string bits = Convert.ToString(Convert.ToInt16(hexDigit.ToString(), 0x10), 2);
+                while (bits.Length < 4)
                 {
-                    text1 = text1.Insert(0, "0");
+                    bits = bits.Insert(0, "0");
                 }
-                result = result + text1;
+                result = result + bits;
             }
             return result;
         }

@@ -45,14 +45,14 @@ namespace Rfid.App {
         private short printStatus;
 
         private bool bStarted;
-        private Thread t1;
+        private Thread printThread;
 
         /// <summary>
         /// Starts signalled, so the worker runs unpaused until the pause button resets it.
         /// </summary>
-        public ManualResetEvent evt1 = new ManualResetEvent(true);
+        public ManualResetEvent pauseEvent = new ManualResetEvent(true);
 
-        public delegate void SetProgCallBack(int vv);
+        public delegate void SetProgCallBack(int value);
 
 
         public event EventHandler<JobFinishedEventArgs> JobFinished;
@@ -189,9 +189,9 @@ namespace Rfid.App {
             // One bar step per tag. The worker raises the bar to this maximum when it ends.
             this.progressBar1.Maximum = tagParameters.Length;
 
-            t1 = new Thread(PrintTag);
+            printThread = new Thread(PrintTag);
 
-            t1.Start();
+            printThread.Start();
             // Set only after the thread has started. Until then the close button simply closes the
             // form.
             bStarted = true;
@@ -261,10 +261,10 @@ namespace Rfid.App {
                     // This runs once per loop pass, before the pause wait and the cancel check.
                     ConfigManager.increasePrintingCount();
 
-                    // evt1 is reset by the pause button, and this wait blocks the worker between
+                    // pauseEvent is reset by the pause button, and this wait blocks the worker between
                     // tags. A pause therefore takes effect only before the next tag starts, never
                     // in the middle of a print.
-                    evt1.WaitOne();
+                    pauseEvent.WaitOne();
                     // When set, the remaining indices are skipped without printing. The summary in
                     // finally counts them as cancelled.
                     if (!cancelRequested) 
@@ -593,19 +593,19 @@ namespace Rfid.App {
         /// The percentage is rounded to two decimals before scaling. For example, 1 of 3 gives
         /// 0.33, shown as 33%.
         /// </summary>
-        private void SetProgBar(int vv)
+        private void SetProgBar(int value)
         {
             if (progressBar1.InvokeRequired)
             {
                 SetProgCallBack d = new SetProgCallBack(SetProgBar);
-                this.Invoke(d, new object[] { vv });
+                this.Invoke(d, new object[] { value });
             }
             else
             {
-                this.progressBar1.Value = vv;
+                this.progressBar1.Value = value;
             }
-            int pp = (int)Math.Round(Math.Round((double)vv / progressBar1.Maximum, 2) * 100);
-            SetLabel(pp.ToString() + "%");
+            int percent = (int)Math.Round(Math.Round((double)value / progressBar1.Maximum, 2) * 100);
+            SetLabel(percent.ToString() + "%");
         }
 
         public delegate void SetMsgCallBack(string str);
@@ -669,7 +669,7 @@ namespace Rfid.App {
         {
             if (printStatus == (short)PrintingStatus.ST_RUNNING)
             {
-                evt1.Reset();// 일시 중지
+                pauseEvent.Reset();// 일시 중지
                 (sender as Button).Text = "계속";
                 this.btnClose.Enabled = true;
                 this.btnClose.Text = "취소";
@@ -677,7 +677,7 @@ namespace Rfid.App {
             }
             else if (printStatus == (short)PrintingStatus.ST_PAUSED)
             {
-                evt1.Set();// 재시작
+                pauseEvent.Set();// 재시작
                 (sender as Button).Text = "일시중지";
                 this.btnClose.Enabled = false;
                 this.btnClose.Text = "확인";
@@ -696,14 +696,14 @@ namespace Rfid.App {
 
             if (printStatus != (short)PrintingStatus.ST_FINISHED && printStatus != (short)PrintingStatus.ST_CANCEL)
             {
-                t1.Abort();
+                printThread.Abort();
                 (sender as Button).Text = "닫기"; 
 
                 if (printStatus == (short)PrintingStatus.ST_ERROR)
                 {
                     // Waits at most 10 seconds for the worker. The form closes whether or not the
                     // worker has ended.
-                    t1.Join(10000);
+                    printThread.Join(10000);
                     this.Close();
                     return;
                 }
@@ -711,7 +711,7 @@ namespace Rfid.App {
             else if (printStatus == (short)PrintingStatus.ST_CANCEL ||
                 printStatus == (short)PrintingStatus.ST_FINISHED)
             {
-                t1.Join(10000);
+                printThread.Join(10000);
                 this.Close();
             }
         }
@@ -745,7 +745,7 @@ namespace Rfid.App {
         /// </summary>
         private void TagPrintingForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (t1 != null && t1.IsAlive)
+            if (printThread != null && printThread.IsAlive)
             {
                 e.Cancel = true;
                 return;

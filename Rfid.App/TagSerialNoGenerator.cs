@@ -70,9 +70,9 @@ namespace Rfid.App
             {
                 throw new RfidException("업무코드의 자리수가 2자 이상입니다.");
             }
-            string cmp1 = NATIONAL_CODE + angencyCode + jobCode;
-            string cmp2 = serialNo + "01";
-            return (RfidUtil.GetHexaStr(HEADER_STR, cmp1, cmp2));            
+            string sixBitStr = NATIONAL_CODE + angencyCode + jobCode;
+            string fourBitStr = serialNo + "01";
+            return (RfidUtil.GetHexaStr(HEADER_STR, sixBitStr, fourBitStr));            
         }
 
         public static string GenerateRFCode(string angencyCode, string jobCode, string tagSerialNo)
@@ -85,9 +85,9 @@ namespace Rfid.App
             {
                 throw new RfidException("업무코드의 자리수가 2자 이상입니다.");
             }
-            string cmp1 = NATIONAL_CODE + angencyCode + jobCode;
-            string cmp2 = tagSerialNo + "01";
-            return RfidUtil.GetHexaStr(HEADER_STR, cmp1, cmp2);
+            string sixBitStr = NATIONAL_CODE + angencyCode + jobCode;
+            string fourBitStr = tagSerialNo + "01";
+            return RfidUtil.GetHexaStr(HEADER_STR, sixBitStr, fourBitStr);
         }
 
         public static string GenerateFullTagID(string angencyCode, string jobCode)

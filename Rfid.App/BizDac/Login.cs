@@ -26,7 +26,7 @@ namespace Rfid.App.BizDac
     {
       if (this.userID.Equals(""))
         return false;
-      bool flag = false;
+      bool authorized = false;
       try
       {
         OracleDbExecuter executer = new OracleDbExecuter(ConfigManager.DatabaseConfig);
@@ -35,15 +35,15 @@ namespace Rfid.App.BizDac
 
         foreach (DataRow row in executer.ExecuteQuery(SQL, CommandType.Text).Select())
         {
-          // COUNT always yields exactly one row, so the loop assigns the flag once.
-          flag = Convert.ToInt32(row["USR_CNT"]) > 0;
+          // COUNT always yields exactly one row, so the loop assigns the authorized once.
+          authorized = Convert.ToInt32(row["USR_CNT"]) > 0;
         }
       }
       catch (Exception ex)
       {
         throw ex;
       }
-      return flag;
+      return authorized;
     }
   }
 }

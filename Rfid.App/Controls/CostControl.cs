@@ -146,23 +146,23 @@ namespace Rfid.App.Controls
         {
             get
             {
-                string str = this.mtbCost.Text.Replace(",", "");
-                string str2 = this.mtbCost2.Text.Replace(",", "");
-                if (str == "")
+                string fromText = this.mtbCost.Text.Replace(",", "");
+                string toText = this.mtbCost2.Text.Replace(",", "");
+                if (fromText == "")
                 {
                     this.cost[0] = 0L;
                 }
                 else
                 {
-                    this.cost[0] = long.Parse(str.Trim());
+                    this.cost[0] = long.Parse(fromText.Trim());
                 }
-                if (str2 == "")
+                if (toText == "")
                 {
                     this.cost[1] = 0L;
                 }
                 else
                 {
-                    this.cost[1] = long.Parse(str2.Trim());
+                    this.cost[1] = long.Parse(toText.Trim());
                 }
                 return this.cost;
             }

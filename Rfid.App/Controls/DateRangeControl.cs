@@ -29,9 +29,9 @@ namespace Rfid.App.Controls
 
         private void chkUse_CheckedChanged(object sender, EventArgs e)
         {
-            bool flag = this.chkUse.Checked;
-            this.fromDateTimePicker.Enabled = flag;
-            this.toDateTimePicker.Enabled = flag;
+            bool enabled = this.chkUse.Checked;
+            this.fromDateTimePicker.Enabled = enabled;
+            this.toDateTimePicker.Enabled = enabled;
         }
 
         private void fromDateTimePicker_ValueChanged(object sender, EventArgs e)

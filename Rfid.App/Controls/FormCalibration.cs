@@ -13,7 +13,7 @@ namespace Rfid.App.Controls
     public class FormCalibration : Form
     {
         private string prtModel;
-        private Thread t1;
+        private Thread calibrationThread;
 
         private int startPos;
         private int retry;
@@ -50,7 +50,7 @@ namespace Rfid.App.Controls
 
 
         public delegate void SetProgCallBack(int iRfAnt, int iStopPos);
-        public delegate void SetProgBarCallBack(int vv);
+        public delegate void SetProgBarCallBack(int value);
         public delegate void SetCloseBtnEnable();
         public delegate void SetCalResult(int iRfAnt, int iStopPos, int priorty);
 
@@ -100,13 +100,13 @@ namespace Rfid.App.Controls
 
             for (int i = maxRfAtten; i >= minRfAtten; i--)
             {
-                DateTime sTime1 = System.DateTime.Now;
+                DateTime startTime = System.DateTime.Now;
                 TimeSpan resTick;
                 // Busy-wait: Ticks / 10000 is milliseconds, so this spins about 800 ms, holding
                 // this worker thread.
                 do
                 {
-                    resTick = (System.DateTime.Now - sTime1);
+                    resTick = (System.DateTime.Now - startTime);
                 } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 800);
                 
                 // Nothing is sent when startPos is zero.
@@ -116,11 +116,11 @@ namespace Rfid.App.Controls
                 }
 
                 TagPrinter.SendStr(String.Format("~HS03,{0}\r\n", i));
-                sTime1 = System.DateTime.Now;
+                startTime = System.DateTime.Now;
 
                 do
                 {
-                    resTick = (System.DateTime.Now - sTime1);
+                    resTick = (System.DateTime.Now - startTime);
                 } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 1000);
 
                 startPos1Cnt++;
@@ -138,10 +138,10 @@ namespace Rfid.App.Controls
                         // j.
                         TagPrinter.SendStr(String.Format("^M{0}\r\n", 5));
 
-                        sTime1 = System.DateTime.Now;
+                        startTime = System.DateTime.Now;
                         do
                         {
-                            resTick = (System.DateTime.Now - sTime1);
+                            resTick = (System.DateTime.Now - startTime);
                         } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 200);
                     }
 
@@ -151,10 +151,10 @@ namespace Rfid.App.Controls
                     {
                         int writeTime = TagPrinter.WriteTag(4, 4, "11223344", 5000);
                         
-                        sTime1 = System.DateTime.Now;
+                        startTime = System.DateTime.Now;
                         do
                         {
-                            resTick = (System.DateTime.Now - sTime1);
+                            resTick = (System.DateTime.Now - startTime);
                         } while (resTick.Ticks / (double)TimeSpan.TicksPerMillisecond <= 100);
 
                         // A failed write is charged 100000 so it drags the average far above any
@@ -342,8 +342,8 @@ namespace Rfid.App.Controls
 
             // Measuring runs off the UI thread, so every screen update goes through the Set*
             // helpers.
-            t1 = new Thread(new ThreadStart(this.CalculateTag));
-            t1.Start();
+            calibrationThread = new Thread(new ThreadStart(this.CalculateTag));
+            calibrationThread.Start();
         }
 
 
@@ -415,17 +415,17 @@ namespace Rfid.App.Controls
         /// <summary>
         /// 진행상황바의 값을 변경한다.
         /// </summary>
-        /// <param name="vv">진행상황 바의 값</param>
-        private void SetProgBar(int vv)
+        /// <param name="value">진행상황 바의 값</param>
+        private void SetProgBar(int value)
         {
             if (this.progressBar1.InvokeRequired)
             {
                 SetProgBarCallBack sp = new SetProgBarCallBack(SetProgBar);
-                this.Invoke(sp, new object[] { vv });
+                this.Invoke(sp, new object[] { value });
             }
             else
             {
-                this.progressBar1.Value = vv;
+                this.progressBar1.Value = value;
             }
         }
 
@@ -444,11 +444,11 @@ namespace Rfid.App.Controls
         
         private void btnClose_Click(object sender, EventArgs e)
         {
-            if (t1 != null)
+            if (calibrationThread != null)
             {
                 // The close button is only re-enabled as the worker's last step, so this wait is
                 // normally short. It gives up after 10 seconds.
-                t1.Join(10000);
+                calibrationThread.Join(10000);
             }
             this.Close();
         }
@@ -458,7 +458,7 @@ namespace Rfid.App.Controls
         /// </summary>
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
-            e.Cancel = t1 != null && t1.IsAlive;
+            e.Cancel = calibrationThread != null && calibrationThread.IsAlive;
             base.OnFormClosing(e);
         }
 

@@ -46,7 +46,7 @@ namespace Rfid.Tests
                         Env.Get<RadioButton>(job, neckTag ? "radioBtn2" : "radioBtn1").Checked = true;
                         Env.Click(job, "btnPrint_Click");
                     }
-                    else if (Env.Get<Button>(job, "btnClose").Enabled && !Env.Get<Thread>(job, "t1").IsAlive)
+                    else if (Env.Get<Button>(job, "btnClose").Enabled && !Env.Get<Thread>(job, "printThread").IsAlive)
                     {
                         if (saveTo != null)
                         {
@@ -89,18 +89,18 @@ namespace Rfid.Tests
                 robot.OnForm = form =>
                 {
                     TagPrintingForm job = form as TagPrintingForm;
-                    if (job != null && closeRefused == null && Env.Get<Thread>(job, "t1") != null)
+                    if (job != null && closeRefused == null && Env.Get<Thread>(job, "printThread") != null)
                     {
                         // The worker waits before its first tag: closing the window leaves it open.
                         closeRefused = false;
                         job.Close();
                         closeRefused = job.Visible && job.DialogResult == DialogResult.None;
-                        job.evt1.Set();
+                        job.pauseEvent.Set();
                         return;
                     }
                     if (job != null && closeRefused == null)
                     {
-                        job.evt1.Reset();
+                        job.pauseEvent.Reset();
                     }
                     run(form);
                 };
@@ -207,7 +207,7 @@ namespace Rfid.Tests
                     TagPrintingForm job = new TagPrintingForm(tags, false, TagPrintMethod.PRINT_MODE_WRITE, TagTypes.NORMAL_LABEL);
                     job.Show();
                     Env.Click(job, "btnPrint_Click");
-                    while (Env.Get<Thread>(job, "t1").IsAlive)
+                    while (Env.Get<Thread>(job, "printThread").IsAlive)
                     {
                         Application.DoEvents();
                     }
