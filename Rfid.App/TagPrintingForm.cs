@@ -261,9 +261,9 @@ namespace Rfid.App {
                     // This runs once per loop pass, before the pause wait and the cancel check.
                     ConfigManager.increasePrintingCount();
 
-                    // pauseEvent is reset by the pause button, and this wait blocks the worker between
-                    // tags. A pause therefore takes effect only before the next tag starts, never
-                    // in the middle of a print.
+                    // pauseEvent is reset by the pause button, and this wait blocks the worker
+                    // between tags. A pause therefore takes effect only before the next tag starts,
+                    // never in the middle of a print.
                     pauseEvent.WaitOne();
                     // When set, the remaining indices are skipped without printing. The summary in
                     // finally counts them as cancelled.

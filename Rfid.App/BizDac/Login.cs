@@ -35,7 +35,7 @@ namespace Rfid.App.BizDac
 
         foreach (DataRow row in executer.ExecuteQuery(SQL, CommandType.Text).Select())
         {
-          // COUNT always yields exactly one row, so the loop assigns the authorized once.
+          // COUNT always yields exactly one row, so the loop assigns authorized once.
           authorized = Convert.ToInt32(row["USR_CNT"]) > 0;
         }
       }

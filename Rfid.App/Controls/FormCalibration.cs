@@ -102,8 +102,8 @@ namespace Rfid.App.Controls
             {
                 DateTime startTime = System.DateTime.Now;
                 TimeSpan resTick;
-                // Busy-wait: Ticks / 10000 is milliseconds, so this spins about 800 ms, holding
-                // this worker thread.
+                // Busy-wait: Ticks / TicksPerMillisecond is milliseconds, so this spins about
+                // 800 ms, holding this worker thread.
                 do
                 {
                     resTick = (System.DateTime.Now - startTime);
